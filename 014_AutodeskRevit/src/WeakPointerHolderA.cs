@@ -1,0 +1,59 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using ModuleImpl = global::Module1;
+
+namespace Autodesk.Revit
+{
+  ///<summary(short)>
+  /// An internal helper wrapper for managing unmanaged memory views (of WeakPointer type)
+  ///</summary>
+  internal unsafe class WeakPointerHolderA : IDisposable 
+  {
+    private NativeTargetA* m_weakPtr;
+
+    /// <summary>
+    /// The finalizer frees the weak pointer for any holder that was never disposed explicitly.
+    /// </summary>
+    ~WeakPointerHolderA() { Dispose(false); }
+
+    private void deleteWeakPointer()
+    {
+      try
+      {
+        NativeTargetA* tmp = this.m_weakPtr;
+        if (null != tmp)
+        {
+          // The count of 1 frees a single NativeTargetA allocation.
+          ModuleImpl.deallocate_NativeTargetA(tmp, 1u);
+        }
+      }
+      finally
+      {
+        // This is cleared in finally, so a second Dispose, or the finalizer after a failed free,
+        // finds null and does not free the same memory again.
+        this.m_weakPtr = null;
+      }
+    }
+
+    [HandleProcessCorruptedStateExceptions]  
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+      if (disposing)
+      {
+        this.deleteWeakPointer();
+      }
+      else
+      {
+        this.deleteWeakPointer();
+      }
+    }
+
+    public void Dispose()
+    {
+      Dispose(true);
+      // After an explicit Dispose there is nothing left for the finalizer to free.
+      GC.SuppressFinalize(this);
+    }
+  }
+}

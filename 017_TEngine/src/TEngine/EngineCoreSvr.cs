@@ -1,0 +1,41 @@
+using System;
+using Server;
+
+namespace TEngine
+{
+    /// <summary>
+    /// 代码生成引擎
+    /// </summary>
+    /// <Date>2016-05-02 20:55</Date>
+    public class EngineCoreSvr
+    {
+        /// <summary>
+        /// Private so that an engine can only be built from a model XML and a template XML through
+        /// the public constructor.
+        /// </summary>
+        private EngineCoreSvr() { }
+
+        /// <summary>
+        /// 代码生成引擎构造函数
+        /// </summary>
+        /// <param name="modelXml">数据模型</param>
+        /// <param name="templateXml">代码模板</param>
+        public EngineCoreSvr(String modelXml, string templateXml)
+        { }
+
+        /// <summary>
+        /// 初始化类信息
+        /// </summary>
+        private void InitProjectInfo()
+        { }
+
+        /// <summary>
+        /// 初始化数据表信息
+        /// </summary>
+        private void InitDBInfoList()
+        { }
+
+        private ProjectInfo _TProjectInfo;
+        private DBInfoList _TDBInfoList;
+    }
+}
