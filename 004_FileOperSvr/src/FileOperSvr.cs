@@ -101,12 +101,12 @@ namespace FileOperSvr
             // name on the next line.
             string key = filepath;            
             filepath += ".bak." + IOAccess.ReturnDateTimeString();
-            // Both the backup write and the delete of the target run only when a file with that
-            // timestamped name already exists. The target is written in every case.
-            if (File.Exists(filepath) == true)
+            // An existing target is copied to the timestamped backup name before it is replaced.
+            // The target is written in every case.
+            if (File.Exists(key) == true)
             {
                 if (CreateBackup == true)
-                    IOAccess.WriteFile(filepath, strContent);
+                    File.Copy(key, filepath, true);
                 File.Delete(key);
             }
             // FileMode.Create inside WriteFile overwrites the target, so this succeeds whether or

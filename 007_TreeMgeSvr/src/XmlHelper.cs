@@ -95,9 +95,7 @@ namespace TreeMgeSvr
             {
                 throw new Exception("Tree文件丢失");
             }
-            // Looks under GARoot, while the edit method looks under BLRoot, so both roots must be
-            // kept in mind when changing paths.
-            XmlNode xn = xd.SelectSingleNode("GARoot/" + attribute.Parent);//新节点的父节点
+            XmlNode xn = xd.SelectSingleNode("BLRoot/" + attribute.Parent);//新节点的父节点
             // CreateElement throws if Name is not a valid XML name.
             XmlElement xe = xd.CreateElement(attribute.Name);//创建新节点         
             xe.SetAttribute("Text", attribute.Text);
@@ -159,7 +157,7 @@ namespace TreeMgeSvr
             {
                 throw new Exception("Tree文件丢失");
             }
-            XmlNode xn = xd.SelectSingleNode("GARoot/" + attribute.Parent + "/" + attribute.Name);//获得要删除的节点
+            XmlNode xn = xd.SelectSingleNode("BLRoot/" + attribute.Parent + "/" + attribute.Name);//获得要删除的节点
             // Returns false without saving when the node is not found.
             if (xn == null) return false;
             // RemoveChild takes the whole subtree, so all descendants are deleted too.

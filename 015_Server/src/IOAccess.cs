@@ -81,9 +81,9 @@ namespace Server
 
             if (File.Exists(Path))
             {
-                // The backup receives the new content, not the previous file's content.
+                // The backup keeps the previous file's content.
                 if (CreateBackup == true)
-                    IOAccess.WriteFile(filepath, strContent);
+                    File.Copy(Path, filepath);
                 File.Delete(Path);
             }
             IOAccess.WriteFile(Path, strContent);
@@ -101,7 +101,7 @@ namespace Server
             if (File.Exists(Path))
             {
                 if (CreateBackup == true)
-                    IOAccess.WriteFile(filepath, strContent);
+                    File.Copy(Path, filepath);
                 File.Delete(Path);
             }
 

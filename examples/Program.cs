@@ -1,0 +1,22 @@
+using System;
+
+namespace Examples
+{
+    /// <summary>
+    /// One short example per library or host; the first argument picks it.
+    /// </summary>
+    internal static class Program
+    {
+        private static int Main(string[] args)
+        {
+            string name = args.Length > 0 ? args[0] : "";
+            switch (name)
+            {
+                case "fileoper": return FileOperExample.Run(args);
+                case "treemge": return TreeMgeExample.Run(args);
+            }
+            Console.Error.WriteLine("usage: Examples.exe fileoper <file> | treemge <xml file> [node]");
+            return 1;
+        }
+    }
+}
