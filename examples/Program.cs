@@ -14,6 +14,7 @@ namespace Examples
             {
                 case "fileoper": return FileOperExample.Run(args);
                 case "treemge": return TreeMgeExample.Run(args);
+                case "codegen": return CodeGenExample.Run(args);
             }
             Console.Error.WriteLine("usage: Examples.exe fileoper <file> | treemge <xml file> [node]");
             return 1;

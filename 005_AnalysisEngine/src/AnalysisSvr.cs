@@ -48,10 +48,11 @@ namespace AnalysisEngine
             }
 
             // Keys are compared by exact, case-sensitive string match, so each must equal the
-            // configured template name character for character; note the domain key is "C#_Domain
-            // V1." while the others end in "V1.6".
+            // configured template name character for character. The domain key "C#_Domain V1."
+            // lacked the "6" the other keys end in; both spellings are accepted.
             switch (_TemplateType)
             {
+                case "C#_Domain V1.6":
                 case "C#_Domain V1.":
                     DomainEngine domainengine = new DomainEngine(dbinfolist,projectinfo);
                     return domainengine.GetDomainReSource();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SyteVik.WorkZoneData;
 using ModelSvr;
 
 namespace AnalysisEngine
@@ -67,8 +66,9 @@ namespace AnalysisEngine
             ReSource += "{\n";
             ReSource += "    /// <summary>\n";
             // When Rec is set, the emitted class name gains a "Rec" suffix in the summary and
-            // declaration, but the constructors and the cast in AssignFrom still use the plain
-            // ClassName.
+            // declaration; the constructors and the cast in AssignFrom take the same name, so
+            // the emitted class compiles.
+            string className = _ProjectInfoP.ClassName + (_ProjectInfoP.Rec ? "Rec" : "");
             if (_ProjectInfoP.Rec)
             {
                 ReSource += "    /// " + _ProjectInfoP.ClassName + "Rec " + _ProjectInfoP.DisplayName + "的摘要说明。\n";
@@ -94,7 +94,7 @@ namespace AnalysisEngine
                 ReSource += "        /// <summary>\n";
                 ReSource += "        /// 初始化新实例 \n";
                 ReSource += "        /// </summary>\n";
-                ReSource += "        public " + _ProjectInfoP.ClassName + "()\n";
+                ReSource += "        public " + className + "()\n";
                 ReSource += "        {\n";
                 // The list class sets ItemType in both constructors, so the element type comes
                 // only from the project DataType, never from the field list.
@@ -104,11 +104,12 @@ namespace AnalysisEngine
                 ReSource += "        /// 初始化新实例，该实例包含从指定集合复制的元素并且具有与所复制的元素数相同的初始容量。\n";
                 ReSource += "        /// </summary>\n";
                 ReSource += "        /// <param name=\"c\"></param>\n";
-                ReSource += "        public " + _ProjectInfoP.ClassName + "(ICollection c): base(c) \n";
+                ReSource += "        public " + className + "(ICollection c): base(c) \n";
                 ReSource += "        {\n\n";
                 ReSource += "            ItemType = typeof(" + _ProjectInfoP.DataType + ");\n";
                 ReSource += "        }\n\n";
-                ReSource += "        #endregion\n";
+                // The list class opens no region, so no "#endregion" is written (an unmatched one
+                // did not compile).
                 // The list branch closes the class and namespace here and writes no fields,
                 // properties or methods, so the field list does not affect it.
                 ReSource += "    }\n";
@@ -159,7 +160,7 @@ namespace AnalysisEngine
                 ReSource += "        /// <summary>\n";
                 ReSource += "        /// 初始化新实例 \n";
                 ReSource += "        /// </summary>\n";
-                ReSource += "        public " + _ProjectInfoP.ClassName + "()\n";
+                ReSource += "        public " + className + "()\n";
                 ReSource += "        {\n";
                 // Only extension-typed fields get an object created in the emitted constructor;
                 // built-in types keep their language defaults.
@@ -300,7 +301,7 @@ namespace AnalysisEngine
                 ReSource += "            base.AssignFrom (sou);\n\n";
                 // The cast in the emitted AssignFrom gives null for a source of another type; the
                 // emitted null check then skips the field copy and leaves only the base copy.
-                ReSource += "            " + _ProjectInfoP.ClassName + " s = sou as " + _ProjectInfoP.ClassName + ";\n";
+                ReSource += "            " + className + " s = sou as " + className + ";\n";
                 ReSource += "            if (s != null)\n";
                 ReSource += "            {\n";
                 // Each field is assigned from the source, so reference-typed fields end up shared

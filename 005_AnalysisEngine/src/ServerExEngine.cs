@@ -134,13 +134,10 @@ namespace AnalysisEngine
             codeStr += "        public void Update" + _ProjectInfoP.ClassName + "(" + _ProjectInfoP.ClassName + " data)\n";
             codeStr += "        {\n";
             //写主键
-            
-            foreach (DBInfo db in _DBInfoListP)//查找主键
-                if (db.PrimeKey)
-                {
-                    codeStr += "            " + _ProjectInfoP.ClassName + " info = Get(data."+ db.Param +");\n";
-                    break;
-                }
+            // With no key field there is no record to look up, so info is the given data itself
+            // (info was left undeclared before, and the emitted code did not compile).
+            string key = GetPrimaryKey();
+            codeStr += "            " + _ProjectInfoP.ClassName + " info = " + (key == "" ? "data" : "Get(data." + key + ")") + ";\n";
             codeStr += "            if (info != null)\n";
             codeStr += "            {\n";
             //写属性
