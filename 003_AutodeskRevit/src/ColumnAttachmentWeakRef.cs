@@ -22,6 +22,14 @@ namespace Autodesk.Revit
             deleteWeakPointer();
         }
 
+        internal unsafe global::ColumnAttachment * getValidPtr()
+        {
+            Module1.validateManagedInstance((void*)m_weakPtr);
+            global::ColumnAttachment * nativeObject = (global::ColumnAttachment*)Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance((void*)nativeObject);
+            return nativeObject;
+        }
+
         /// <summary>
         /// The pointer is nulled in finally, so a throwing destroy is never retried and repeat
         /// calls do nothing.

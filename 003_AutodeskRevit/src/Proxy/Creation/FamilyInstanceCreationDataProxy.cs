@@ -99,11 +99,9 @@ namespace Autodesk.Revit.Proxy.Creation
             }
             
             
-            // The exception names the parameter "direction", not "referenceDirection", so messages
-            // will not match the argument name.
             if (null == referenceDirection)
             {
-                throw new ArgumentNullExceptionProxy(new FunctionIdProxy("Source\\APIFamilyInstanceCreationDataProxy.cpp", 91, "Autodesk::Revit::Proxy::Creation::FamilyInstanceCreationDataProxy::FamilyInstanceCreationDataProxy"), "direction");
+                throw new ArgumentNullExceptionProxy(new FunctionIdProxy("Source\\APIFamilyInstanceCreationDataProxy.cpp", 91, "Autodesk::Revit::Proxy::Creation::FamilyInstanceCreationDataProxy::FamilyInstanceCreationDataProxy"), "referenceDirection");
             }
             
             if (null == symbol)

@@ -97,7 +97,7 @@ namespace Autodesk.Revit.Proxy.DB
             GC.SuppressFinalize(this);
         }
 
-        protected readonly Autodesk.Revit.ColumnAttachmentWeakRef m_wpRefObject; protected unsafe global::ColumnAttachment * m_pOwnedObject;
+        protected readonly Autodesk.Revit.ColumnAttachmentWeakRef m_wpRefObject = new Autodesk.Revit.ColumnAttachmentWeakRef(); protected unsafe global::ColumnAttachment * m_pOwnedObject;
     }
 
 }

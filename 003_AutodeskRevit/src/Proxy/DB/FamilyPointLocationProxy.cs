@@ -106,7 +106,7 @@ namespace Autodesk.Revit.Proxy.DB
 
         }
 
-        protected readonly Autodesk.Revit.FamilyPointLocationWeakRef m_wpRefObject; protected unsafe global::FamilyPointLocation * m_pOwnedObject;
+        protected readonly Autodesk.Revit.FamilyPointLocationWeakRef m_wpRefObject = new Autodesk.Revit.FamilyPointLocationWeakRef(); protected unsafe global::FamilyPointLocation * m_pOwnedObject;
     }
 
 }

@@ -1,0 +1,7 @@
+namespace Autodesk.Revit.Proxy.DB.Structure
+{
+    enum StructuralTypeProxy
+    {
+        NonStructural = 0,
+    }
+}

@@ -1,0 +1,23 @@
+/// <summary>
+/// How a ManagedToNative converter treats a null proxy. 0, the default, refuses it with
+/// ArgumentNullExceptionProxy; each proxy folder names the "write a null pointer" value its own way,
+/// and all those names stand for 1.
+/// </summary>
+internal enum ManagedProxyToNativeOption
+{
+    ReturnNullIfNotExist = 1,
+}
+
+/// <summary>
+/// What a ManagedToNative converter needs besides the proxy: the argument's name and the option.
+/// </summary>
+internal class ManagedProxyToNativeParameter
+{
+    internal string ArgName;
+    internal ManagedProxyToNativeOption Option;
+
+    public override string ToString()
+    {
+        return "The argument \"" + ArgName + "\" may not be null.";
+    }
+}
