@@ -7,7 +7,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 
-internal class Module1
+internal partial class Module1
 {
     
     //

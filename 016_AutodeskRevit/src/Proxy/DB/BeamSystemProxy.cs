@@ -9,6 +9,8 @@ namespace Autodesk.Revit.Proxy.DB {
   /// before the base.
   /// </summary>
   internal class BeamSystemProxy : ElementProxy {
+    internal unsafe BeamSystemProxy(JoistSystem* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(@object, owned) {}
+
     internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing) {}
 
     /// <summary>

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
     /// <summary>
     /// Only one of these two fields is expected to be set: the owned pointer or the weak link.
     /// </summary>
-    readonly Autodesk.Revit.StructuralConnectionsProviderRef m_wpRefObject;
+    readonly Autodesk.Revit.StructuralConnectionsProviderRef m_wpRefObject = new Autodesk.Revit.StructuralConnectionsProviderRef();
     unsafe IStructuralConnectionsProvider* m_pOwnedObject;
 
     /// <summary>

@@ -8,6 +8,8 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
   /// paths.
   /// </summary>
   internal class LoadCaseProxy : ElementProxy {
+    internal unsafe LoadCaseProxy(LoadCase* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(@object, owned) {}
+
     internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing) {}
 
     /// <summary>

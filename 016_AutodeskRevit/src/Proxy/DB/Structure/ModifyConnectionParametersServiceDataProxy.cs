@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
   /// proxy deletes, or as a weak link, through which it only looks the object up.
   /// </summary>
   internal class ModifyConnectionParametersServiceDataProxy : IDisposable {
-    protected readonly Autodesk.Revit.ModifyConnectionParametersServiceDataRef m_wpRefObject;
+    protected readonly Autodesk.Revit.ModifyConnectionParametersServiceDataRef m_wpRefObject = new Autodesk.Revit.ModifyConnectionParametersServiceDataRef();
     protected unsafe ModifyConnectionParametersServiceData* m_pOwnedObject;
     /// <summary>
     /// Only an owned pointer is released. On the finalizer path the object goes to the application

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
   /// link.
   /// </summary>
   internal class SteelConnectionsServiceDataProxy : IDisposable {
-    protected readonly Autodesk.Revit.SteelConnectionsServiceRef m_wpRefObject;
+    protected readonly Autodesk.Revit.SteelConnectionsServiceRef m_wpRefObject = new Autodesk.Revit.SteelConnectionsServiceRef();
     protected unsafe SteelConnectionsServiceData* m_pOwnedObject;
     /// <summary>
     /// The explicit path deletes the owned object directly. The finalizer path hands it to the

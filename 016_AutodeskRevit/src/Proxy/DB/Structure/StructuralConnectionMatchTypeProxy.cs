@@ -10,6 +10,8 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
   /// </summary>
   internal class StructuralConnectionMatchTypeProxy : IDisposable {
     protected unsafe StructuralConnectionMatchType* m_pOwnedObject;
+    internal unsafe StructuralConnectionMatchTypeProxy(StructuralConnectionMatchType* @object) { m_pOwnedObject = @object; }
+
     /// <summary>
     /// The explicit path frees the object directly. The finalizer path passes it to the application
     /// through gsm when one exists, or frees it when iqo is true, and otherwise leaves it

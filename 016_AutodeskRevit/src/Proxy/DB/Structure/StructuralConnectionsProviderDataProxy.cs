@@ -12,6 +12,17 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
     protected readonly Autodesk.Revit.StructuralConnectionsProviderDataRef m_wpRefObject;
     protected unsafe StructuralConnectionsProviderData* m_pOwnedObject;
     /// <summary>
+    /// An owned object is held and deleted here; a borrowed one is reached through the weak link.
+    /// </summary>
+    internal unsafe StructuralConnectionsProviderDataProxy(StructuralConnectionsProviderData* @object, [MarshalAs(UnmanagedType.U1)] bool owned) {
+      m_wpRefObject = new Autodesk.Revit.StructuralConnectionsProviderDataRef();
+      if (owned)
+        m_pOwnedObject = @object;
+      else
+        m_wpRefObject.assign(@object);
+    }
+
+    /// <summary>
     /// The explicit path deletes the owned object. The finalizer path defers to the application
     /// through gsq, or deletes it only when iqo is true.
     /// </summary>

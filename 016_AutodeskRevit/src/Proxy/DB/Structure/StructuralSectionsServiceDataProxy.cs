@@ -12,6 +12,17 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
     protected readonly Autodesk.Revit.StructuralSectionsServiceDataRef m_wpRefObject;
     protected unsafe StructuralSectionsServiceData* m_pOwnedObject;
     /// <summary>
+    /// An owned object is held and deleted here; a borrowed one is reached through the weak link.
+    /// </summary>
+    internal unsafe StructuralSectionsServiceDataProxy(StructuralSectionsServiceData* @object, [MarshalAs(UnmanagedType.U1)] bool owned) {
+      m_wpRefObject = new Autodesk.Revit.StructuralSectionsServiceDataRef();
+      if (owned)
+        m_pOwnedObject = @object;
+      else
+        m_wpRefObject.assign(@object);
+    }
+
+    /// <summary>
     /// The explicit path deletes directly. The finalizer path hands the object to the application
     /// through gtq, or deletes it only when iqo allows.
     /// </summary>
