@@ -15,8 +15,9 @@ namespace Examples
                 case "fileoper": return FileOperExample.Run(args);
                 case "treemge": return TreeMgeExample.Run(args);
                 case "codegen": return CodeGenExample.Run(args);
+                case "revit-proxy": return RevitProxyExample.Run(args);
             }
-            Console.Error.WriteLine("usage: Examples.exe fileoper <file> | treemge <xml file> [node]");
+            Console.Error.WriteLine("usage: Examples.exe <example> <arguments>; README.md lists the examples");
             return 1;
         }
     }
