@@ -82,7 +82,7 @@ namespace GoogleMapAPIUphold
                     return;
                 }
                 
-                GAEditDetail DetailWindow = new GAEditDetail(this._CurrentNode, this.Location,DetailStatus.Add);
+                GAEditDetail DetailWindow = new GAEditDetail(this._CurrentNode, this.Location,DetailStatus.New);
                 DetailWindow.ShowDialog();
             }
         }
@@ -240,7 +240,7 @@ namespace GoogleMapAPIUphold
             for (int i = 0; i < ds.Tables.Count; i++)
             {
 
-                TreeAttribute att = new Server.TreeAttribute();
+                TreeAttribute att = new TreeAttribute();
                 att.Name = ds.Tables[i].TableName;
                 att.Text = ds.Tables[i].Rows[0]["Text"].ToString();
                 att.Deep = int.Parse( ds.Tables[i].Rows[0]["Deep"].ToString());
