@@ -106,6 +106,7 @@ namespace GoogleMapAPIUphold
             this.btnGASearch.TabIndex = 9;
             this.btnGASearch.Text = "检索";
             this.btnGASearch.UseVisualStyleBackColor = true;
+            this.btnGASearch.Click += new System.EventHandler(this.btnGASearch_Click);
             // 
             // txtGAKeyWord
             // 

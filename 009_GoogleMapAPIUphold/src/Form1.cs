@@ -274,7 +274,26 @@ namespace GoogleMapAPIUphold
 
         private void btnSourceSearch_Click(object sender, EventArgs e)
         {
-            
+            Search(richSource, txtSourceKeyWord.Text);
+        }
+
+        private void btnGASearch_Click(object sender, EventArgs e)
+        {
+            Search(richGA, txtGAKeyWord.Text);
+        }
+
+        /// <summary>
+        /// 从当前选中文本之后查找关键字并选中,到末尾后从头查找
+        /// </summary>
+        private static void Search(RichTextBox rich, string keyWord)
+        {
+            if (keyWord == "") return;
+            int at = rich.Find(keyWord, rich.SelectionStart + rich.SelectionLength, RichTextBoxFinds.None);
+            if (at < 0) at = rich.Find(keyWord, 0, RichTextBoxFinds.None);
+            if (at < 0) return;
+            // Mono的Find只返回位置,不选中
+            rich.Select(at, keyWord.Length);
+            rich.Focus();
         }
 
         private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)
