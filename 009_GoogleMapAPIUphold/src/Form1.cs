@@ -146,7 +146,7 @@ namespace GoogleMapAPIUphold
                 CreateTreeView();
 
 
-                webBrowser.Url = null;
+                webBrowser.Navigate("about:blank");
                 richSource.Clear();
                 richGA.Clear();
                 // This is cleared so that add, edit or delete require a fresh selection from the
