@@ -16,10 +16,24 @@ namespace Autodesk.Revit.Proxy.DB
         {
             return (GCurve*)m_pNativeObject;
         }
+
+        internal unsafe GCurve* getNativeObjectAsGCurve()
+        {
+            return (GCurve*)m_pNativeObject;
+        }
     }
 
     class ReferenceProxy : APIObjectProxy
     {
+        internal unsafe Pick* getNativeObjectAsConstPick()
+        {
+            return (Pick*)m_pNativeObject;
+        }
+
+        internal unsafe Pick* getNativeObjectAsPick()
+        {
+            return (Pick*)m_pNativeObject;
+        }
     }
 
     class DocumentProxy : APIObjectProxy
@@ -27,6 +41,11 @@ namespace Autodesk.Revit.Proxy.DB
         internal unsafe ControlledConstDocAccess* getNativeObjectAsControlledConstDocAccess()
         {
             return (ControlledConstDocAccess*)m_pNativeObject;
+        }
+
+        internal unsafe ADocument* getNativeObjectAsADocument()
+        {
+            return (ADocument*)m_pNativeObject;
         }
     }
 
@@ -55,5 +74,41 @@ namespace Autodesk.Revit.Proxy.DB
         internal unsafe FamilyInstanceProxy(FamilyInstance* @object) : base(@object)
         {
         }
+    }
+
+    class ElementTypeProxy : ElementProxy
+    {
+        protected ElementTypeProxy()
+        {
+        }
+
+        internal unsafe ElementTypeProxy(void* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(@object, owned)
+        {
+        }
+    }
+
+    class ViewProxy : ElementProxy
+    {
+        internal unsafe ViewProxy(void* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(@object, owned)
+        {
+        }
+
+        internal unsafe DBView* getNativeObjectAsDBView()
+        {
+            return (DBView*)m_pNativeObject;
+        }
+    }
+
+    /// <summary>
+    /// The id of an element, held by value.
+    /// </summary>
+    class ElementIdProxy
+    {
+        internal ElementIdProxy(int value)
+        {
+            Value = value;
+        }
+
+        internal readonly int Value;
     }
 }

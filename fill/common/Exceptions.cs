@@ -49,4 +49,17 @@ namespace Autodesk.Revit.Proxy.Exceptions
 
         internal readonly FunctionIdProxy FunctionId;
     }
+
+    /// <summary>
+    /// A fault of the proxy layer itself, such as a creator asked for what its class cannot be.
+    /// </summary>
+    class InternalExceptionProxy : Exception
+    {
+        internal InternalExceptionProxy(FunctionIdProxy functionId, string message) : base(message)
+        {
+            FunctionId = functionId;
+        }
+
+        internal readonly FunctionIdProxy FunctionId;
+    }
 }

@@ -6,6 +6,8 @@
 internal enum ManagedProxyToNativeOption
 {
     ReturnNullIfNotExist = 1,
+    AllowNull = 1,
+    NilPointer = 1,
 }
 
 /// <summary>

@@ -17,6 +17,9 @@ internal struct GCurve { }
 internal struct GNode { }
 internal struct Level { }
 internal struct SketchPlane { }
+internal struct Pick { }
+internal struct ADocument { }
+internal struct DBView { }
 
 internal static unsafe class NativeCore
 {
