@@ -17,6 +17,27 @@ namespace Autodesk.Revit
     /// </summary>
     ~WeakPointerHolderB() { Dispose(false); }
 
+    /// <summary>
+    /// Points the holder at the object through a new weak pointer; the old one is freed first.
+    /// </summary>
+    internal void assign(RebarHostData* pObject)
+    {
+      deleteWeakPointer();
+      m_weakPtr = (NativeTargetB*)NativeCore.New((ulong)sizeof(NativeTargetB));
+      NativeCore.Link((ProxyLink*)m_weakPtr, pObject);
+    }
+
+    /// <summary>
+    /// Validates the weak pointer and then its target, so a freed target is reported and not used.
+    /// </summary>
+    internal RebarHostData* getValidPtr()
+    {
+      ModuleImpl.validateManagedInstance(m_weakPtr);
+      RebarHostData* pNativeObject = (RebarHostData*)NativeCore.LinkTarget((ProxyLink*)m_weakPtr);
+      ModuleImpl.validateNativeInstance(pNativeObject);
+      return pNativeObject;
+    }
+
     private void deleteWeakPointer()
     {
       try

@@ -17,6 +17,17 @@ namespace Autodesk.Revit.Proxy.DB.Structure
   {
     protected readonly WeakPointerHolderA m_wpRefObject;
     protected unsafe RebarContainerParameterManager* m_pOwnedObject;
+    /// <summary>
+    /// An owned object is held and deleted here; a borrowed one is reached through the weak holder.
+    /// </summary>
+    internal unsafe RebarContainerParameterManagerProxy(RebarContainerParameterManager* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+      m_wpRefObject = new WeakPointerHolderA();
+      if (owned)
+        m_pOwnedObject = @object;
+      else
+        m_wpRefObject.assign(@object);
+    }
     ~RebarContainerParameterManagerProxy() { Dispose(false); }
     ///<summary(copied)>
     /// Releases the unmanaged resources used by the RebarContainerParameterManagerProxy and optionally releases the managed resources.

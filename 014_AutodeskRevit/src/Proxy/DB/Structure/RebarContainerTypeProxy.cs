@@ -13,6 +13,8 @@ namespace Autodesk.Revit.Proxy.DB.Structure
   /// </summary>
   internal class RebarContainerTypeProxy : ElementTypeProxy 
   {
+    internal unsafe RebarContainerTypeProxy(global::RebarContainerType* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(@object, owned) { }
+
     ///<summary(copied)>
     /// Releases the unmanaged resources used by the RebarContainerTypeProxy and optionally releases the managed resources.
     ///</summary>

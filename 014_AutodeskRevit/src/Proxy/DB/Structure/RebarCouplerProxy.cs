@@ -13,6 +13,8 @@ namespace Autodesk.Revit.Proxy.DB.Structure
   /// </summary>
   internal class RebarCouplerProxy : ElementProxy 
   {
+    internal unsafe RebarCouplerProxy(global::RebarCoupler* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(@object, owned) { }
+
     ///<summary(copied)>
     /// Releases the unmanaged resources used by the RebarCouplerProxy and optionally releases the managed resources.
     ///</summary>

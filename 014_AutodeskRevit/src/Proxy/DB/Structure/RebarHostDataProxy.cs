@@ -17,6 +17,17 @@ namespace Autodesk.Revit.Proxy.DB.Structure
   {
     protected readonly WeakPointerHolderB m_wpRefObject;
     protected unsafe RebarHostData* m_pOwnedObject;
+    /// <summary>
+    /// An owned object is held and deleted here; a borrowed one is reached through the weak holder.
+    /// </summary>
+    internal unsafe RebarHostDataProxy(RebarHostData* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+      m_wpRefObject = new WeakPointerHolderB();
+      if (owned)
+        m_pOwnedObject = @object;
+      else
+        m_wpRefObject.assign(@object);
+    }
     ~RebarHostDataProxy() { Dispose(false); }
     ///<summary(copied)>
     /// Releases the unmanaged resources used by the RebarHostDataProxy and optionally releases the managed resources.

@@ -13,6 +13,8 @@ namespace Autodesk.Revit.Proxy.DB.Structure
   /// </summary>
   internal class RebarInSystemProxy : ElementProxy 
   {
+    internal unsafe RebarInSystemProxy(global::RebarInSystem* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(@object, owned) { }
+
     ///<summary(copied)>
     /// Releases the unmanaged resources used by the RebarInSystemProxy and optionally releases the managed resources.
     ///</summary>

@@ -13,6 +13,8 @@ namespace Autodesk.Revit.Proxy.DB.Structure
   /// </summary>
   internal class RebarReinforcementDataProxy : ReinforcementDataProxy 
   {
+    internal unsafe RebarReinforcementDataProxy(global::RebarReinforcementData* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(@object, owned) { }
+
     ///<summary(copied)>
     /// Releases the unmanaged resources used by the RebarReinforcementDataProxy and optionally releases the managed resources.
     ///</summary>

@@ -13,6 +13,11 @@ namespace Autodesk.Revit.Proxy.DB.Structure
   /// </summary>
   internal class RebarShapeProxy : ElementTypeProxy 
   {
+    internal unsafe global::RebarShape* getNativeObjectAsRebarShape()
+    {
+      return (global::RebarShape*)m_pNativeObject;
+    }
+
     ///<summary(copied)>
     /// Releases the unmanaged resources used by the RebarShapeProxy and optionally releases the managed resources.
     ///</summary>
