@@ -1,11 +1,17 @@
 extern alias Proxy003;
 extern alias Proxy016;
+extern alias Proxy014;
+extern alias Proxy002;
 using System;
 using Proxy003::Autodesk.Revit.Proxy.DB;
 using Proxy016::Autodesk.Revit.Proxy.DB.Structure;
 using Core003 = Proxy003::NativeCore;
 using Core016 = Proxy016::NativeCore;
 using Module016 = Proxy016::Module1;
+using Core014 = Proxy014::NativeCore;
+using Module014 = Proxy014::Module1;
+using Core002 = Proxy002::NativeCore;
+using Module002 = Proxy002::Module1;
 
 namespace Examples
 {
@@ -20,6 +26,8 @@ namespace Examples
         {
             Family003();
             Structural016();
+            Rebar014();
+            Views002();
             return 0;
         }
 
@@ -65,6 +73,48 @@ namespace Examples
             Module016.ged(data, 1);
             Console.WriteLine("  scalar deleting destructor, flags 1: destructors run " + Core016.Destructed + ", block freed " + !Core016.IsLive(data));
             Console.WriteLine("  live native blocks: " + Core016.LiveBlocks);
+        }
+    
+
+        private static void Rebar014()
+        {
+            Console.WriteLine("014_AutodeskRevit");
+            var barType = (Proxy014::RebarBarType*)Core014.New(16UL);
+            Console.WriteLine("  native RebarBarType, 16 bytes at " + Hex(barType));
+            var proxy = (Proxy014::Autodesk.Revit.Proxy.DB.Structure.RebarBarTypeProxy)Module014.RebarBarTypeProxy_RebarBarType_Creator(barType, true);
+            Console.WriteLine("  Creator: owned " + proxy.GetType().Name);
+            Proxy014::RebarBarType* back = null;
+            Module014.ConvertRebarBarTypeToNative(proxy, &back, null);
+            Console.WriteLine("  ManagedToNative: " + Hex(back) + (back == barType ? ", the same object" : ", another object"));
+            var param = new Proxy014::ManagedProxyToNativeParameter { ArgName = "barType", Option = Proxy014::ManagedProxyToNativeOption.AllowNull };
+            Module014.ConvertRebarBarTypeToNative(null, &back, param);
+            Console.WriteLine("  ManagedToNative of no proxy with AllowNull: " + Hex(back));
+            proxy.Dispose();
+            Console.WriteLine("  owning proxy disposed: destructors run " + Core014.Destructed + ", block freed " + !Core014.IsLive(barType));
+            Console.WriteLine("  live native blocks: " + Core014.LiveBlocks);
+        }
+
+        private static void Views002()
+        {
+            Console.WriteLine("002_part");
+            var plan = (Proxy002::DBViewPlan*)Core002.New(32UL);
+            Console.WriteLine("  native DBViewPlan, 32 bytes at " + Hex(plan));
+            var proxy = (Proxy002::Autodesk.Revit.Proxy.DB.ViewProxy)Module002.ViewPlanProxy_DBViewPlan_Creator(plan, false);
+            Console.WriteLine("  Creator: borrowed " + proxy.GetType().Name);
+            Proxy002::DBView* back = null;
+            Module002.ConvertViewToNative(proxy, &back, null);
+            Console.WriteLine("  ManagedToNative as a view: " + Hex(back) + ((void*)back == plan ? ", the same object" : ", another object"));
+            var param = new Proxy002::ManagedProxyToNativeParameter { ArgName = "view", Option = Proxy002::ManagedProxyToNativeOption.NilPointer };
+            Module002.ConvertViewToNative(null, &back, param);
+            Console.WriteLine("  ManagedToNative of no proxy with NilPointer: " + Hex(back));
+            proxy.Dispose();
+            Console.WriteLine("  borrowed proxy disposed, object still live " + Core002.IsLive(plan));
+            Core002.Free(plan);
+            var info = (Proxy002::FolderItemInfo*)Core002.New(16UL);
+            Console.WriteLine("  native FolderItemInfo, 16 bytes at " + Hex(info));
+            Module002.DeleteFolderItemInfo(info, 1);
+            Console.WriteLine("  scalar deleting destructor, flags 1: destructors run " + Core002.Destructed + ", block freed " + !Core002.IsLive(info));
+            Console.WriteLine("  live native blocks: " + Core002.LiveBlocks);
         }
     }
 }
