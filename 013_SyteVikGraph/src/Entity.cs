@@ -2,7 +2,6 @@ using System;
 using SyteVik.Data;
 using System.IO;
 using System.Xml;
-using Teigha.DatabaseServices;
 using Teigha.Geometry;
 
 
@@ -442,7 +441,7 @@ namespace SyteVik.Graph
                 // This value is in degrees, even though the variable name says radians. It is
                 // compared against StartAngle and SweepAngle, which are also in degrees.
                 radStartAngle = 90 * i;
-                if (MathEx.IsAngleBetween(radStartAngle, StartAngle, SweepAngle ))
+                if (MathEx.IsAngleBetween(radStartAngle, StartAngle, SweepAngle, MathEx.GLOBAL_EPS))
                 {
                     startPoint = Center + new Point2D(radius * cosValue[i], radius * sinValue[i]);
                     range.ExpandTo(startPoint);

@@ -13,9 +13,9 @@ namespace SyteVik.Graph
     /// Endpoint lookup for the entity types that have ends. Only Segment and Arc are handled; any
     /// other type throws.
     /// </summary>
-    public class EntityHelperEx
+    public static class EntityHelperEx
     {
-        public static Point2D GetEntityStartPoint(Entity entity)
+        public static Point2D GetEntityStartPoint(this Entity entity)
         {
             Point2D p = new Point2D();
 
@@ -32,7 +32,7 @@ namespace SyteVik.Graph
         /// The message in the throw names GetEntityStartPoint even though this method gets the end
         /// point.
         /// </summary>
-        public static Point2D GetEntityEndPoint(Entity entity)
+        public static Point2D GetEntityEndPoint(this Entity entity)
         {
             Point2D p = new Point2D();
 

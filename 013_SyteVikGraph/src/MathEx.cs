@@ -1,6 +1,5 @@
 using System;
 
-using SyteVik.Math;
 
 namespace SyteVik.Graph
 {

@@ -1,7 +1,6 @@
 using SyteVik.Graph;
 using System;
 using System.Collections.Generic;
-using Teigha.DatabaseServices;
 
 namespace SyteVik.Graph
 {
@@ -42,12 +41,12 @@ namespace SyteVik.Graph
         public bool NeedGetIn(Entity pEnt)
         {
             double withDis;
-            if (pEnt.Bounds == null) return true;
-            withDis = (pEnt.Bounds.Value.MaxPoint - pEnt.Bounds.Value.MinPoint).Length;
+            if (pEnt.Range.IsEmpty) return true;
+            withDis = (pEnt.Range.TopRight() - pEnt.Range.BottomLeft()).Length;
             // Entities larger than DropDis, default 2 units, are always taken.
             if (withDis > DropDis) return true;
             var name = pEnt.GetType().Name;
-            var layer = pEnt.Layer;
+            var layer = pEnt.LayerName;
             var blockName = pEnt.BlockName;
             // Size is rounded to two places, so 1.234 and 1.2349 share one key.
             string msg = $"{blockName},{layer},{name},{System.Math.Round(withDis, 2)}";
