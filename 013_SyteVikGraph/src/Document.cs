@@ -165,9 +165,7 @@ namespace SyteVik.Graph
             WriteXMLValue(node, "FileVersion", _FileVersion);
             WriteXMLValue(node, "Blocks", _Blocks);
             WriteXMLValue(node, "Layers", _Layers);
-            // The table goes out under "LineStyles" but XMLDecode reads it back from "LineTypes".
-            // The two names must be kept in step by hand.
-            WriteXMLValue(node, "LineStyles", _LineTypes);
+            WriteXMLValue(node, "LineTypes", _LineTypes);
             WriteXMLValue(node, "TextStyles", _TextStyles);
             WriteXMLValue(node, "Entities", _Entities);
             WriteXMLValue(node, "Layouts", _Layouts);

@@ -161,7 +161,6 @@ namespace SyteVik.Graph
             base.XMLEncode(node);
             SyteVik.Data.DataPacket.WriteXMLValue(node, "BlockName", _BlockName);
             SyteVik.Data.DataPacket.WriteXMLValue(node, "LayerName", _LayerName);
-            // This call goes to the Primary ByteColor overload, which writes no "Color" node.
             Primary.WriteXMLValue(node, "Color", _Color);
             SyteVik.Data.DataPacket.WriteXMLValue(node, "LineWeight", _LineWeight);
             SyteVik.Data.DataPacket.WriteXMLValue(node, "IsDash", _IsDash);

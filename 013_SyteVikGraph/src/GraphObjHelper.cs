@@ -9,7 +9,7 @@ namespace SyteVik.Graph
         /// <summary>
         /// Maps each type id to the class made when a stream is read. The ids are stored in files,
         /// so an existing pair must never change, and TypeId overrides such as Poly's 16004 and
-        /// Fill's 16024 must match this table. Id 16023 and 16508 are not registered here.
+        /// Fill's 16024 must match this table. Id 16023 is not registered here.
         /// </summary>
         public static void RegisterGraphObj()
         {
@@ -45,6 +45,7 @@ namespace SyteVik.Graph
             ObjManager.RegisteEx(16506, typeof(MiddleClip_Poly));
 
             ObjManager.RegisteEx(16507, typeof(NetPictureEntity));
+            ObjManager.RegisteEx(16508, typeof(MergePoly));
 
             ObjManager.RegisteEx(16509, typeof(NewMiddleHatch));
         }

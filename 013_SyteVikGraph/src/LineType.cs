@@ -90,7 +90,7 @@ namespace SyteVik.Graph
                 _NumDashes = s._NumDashes;
                 // Clone gives this line type its own array, so later edits to the source's dash
                 // lengths do not show up here.
-                _Dashes = (double[])s._Dashes.Clone();
+                _Dashes = s._Dashes == null ? null : (double[])s._Dashes.Clone();
             }
         }
 

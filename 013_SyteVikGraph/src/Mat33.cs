@@ -70,7 +70,7 @@ namespace SyteVik.Graph
         #region IPrimary
         public void Clear()
         {
-            throw new NotSupportedException();
+            Array.Clear(m, 0, m.Length);
         }
 
         #endregion

@@ -442,46 +442,82 @@ namespace SyteVik.Graph
         }
 
         /// <summary>
-        /// These XML overloads for colour, points and rectangles write and read nothing.
+        /// XML overloads for colour, points and rectangles. A colour is written as its int, so an
+        /// int or ushort that a Primary subclass passes to WriteXMLValue (it converts to
+        /// ByteColor) is kept as that number; a point, point array or rectangle is written as the
+        /// list of its coordinates. A missing element leaves val unchanged.
         /// </summary>
         public static void WriteXMLValue(XmlNode node, string mc, ByteColor val)
         {
+            DataPacket.WriteXMLValue(node, mc, val.Color);
         }
 
         public static void ReadXMLValue(XmlNode node, string mc, ref ByteColor val)
         {
+            DataPacket.ReadXMLValue(node, mc, ref val.Color);
         }
 
         public static void WriteXMLValue(XmlNode node, string mc, Point2D val)
         {
+            DataPacket.WriteXMLValue(node, mc, new double[] { val.X, val.Y });
         }
 
         public static void ReadXMLValue(XmlNode node, string mc, ref Point2D val)
         {
+            double[] v = null;
+            DataPacket.ReadXMLValue(node, mc, ref v);
+            if (v != null)
+                val = new Point2D(v[0], v[1]);
         }
 
         public static void WriteXMLValue(XmlNode node, string mc, Point2D[] val)
         {
+            if (val == null)
+                return;
+            double[] v = new double[val.Length * 2];
+            for (int i = 0; i < val.Length; i++)
+            {
+                v[2 * i] = val[i].X;
+                v[2 * i + 1] = val[i].Y;
+            }
+            DataPacket.WriteXMLValue(node, mc, v);
         }
 
         public static void ReadXMLValue(XmlNode node, string mc, ref Point2D[] val)
         {
+            double[] v = null;
+            DataPacket.ReadXMLValue(node, mc, ref v);
+            if (v == null)
+                return;
+            val = new Point2D[v.Length / 2];
+            for (int i = 0; i < val.Length; i++)
+                val[i] = new Point2D(v[2 * i], v[2 * i + 1]);
         }
 
         public static void WriteXMLValue(XmlNode node, string mc, Point3D val)
         {
+            DataPacket.WriteXMLValue(node, mc, new double[] { val.X, val.Y, val.Z, val.W });
         }
 
         public static void ReadXMLValue(XmlNode node, string mc, ref Point3D val)
         {
+            double[] v = null;
+            DataPacket.ReadXMLValue(node, mc, ref v);
+            if (v != null)
+                val = new Point3D(v[0], v[1], v[2]) { W = v[3] };
         }
 
         public static void WriteXMLValue(XmlNode node, string mc, ARect val)
         {
+            DataPacket.WriteXMLValue(node, mc, new double[] { val.X1, val.Y1, val.X2, val.Y2 });
         }
 
         public static void ReadXMLValue(XmlNode node, string mc, ref ARect val)
         {
+            double[] v = null;
+            DataPacket.ReadXMLValue(node, mc, ref v);
+            if (v != null)
+                val = new ARect(v[0], v[1], v[2], v[3]);
         }
         #endregion
 

@@ -151,9 +151,7 @@ namespace SyteVik.Graph
             DataPacket.WriteXMLValue(node, "FontFile", _FontFile);
             Primary.WriteXMLValue(node, "Flag",(ByteColor) _Flag);
             DataPacket.WriteXMLValue(node, "IsShapeFile", _IsShapeFile);
-            // The element name "IsVertical " ends with a space, and XMLDecode uses the same
-            // spelled name, so the two must change together.
-            DataPacket.WriteXMLValue(node, "IsVertical ", _IsVertical);
+            DataPacket.WriteXMLValue(node, "IsVertical", _IsVertical);
             DataPacket.WriteXMLValue(node, "Height", _Height);
             DataPacket.WriteXMLValue(node, "Width", _Width);
             DataPacket.WriteXMLValue(node, "Bold", _Bold);
@@ -172,7 +170,7 @@ namespace SyteVik.Graph
             DataPacket.ReadXMLValue(node, "Flag", ref color);
             _Flag =(byte) color;
             DataPacket.ReadXMLValue(node, "IsShapeFile", ref _IsShapeFile);
-            DataPacket.ReadXMLValue(node, "IsVertical ", ref _IsVertical);
+            DataPacket.ReadXMLValue(node, "IsVertical", ref _IsVertical);
             DataPacket.ReadXMLValue(node, "Height", ref _Height);
             DataPacket.ReadXMLValue(node, "Width", ref _Width);
             DataPacket.ReadXMLValue(node, "Bold", ref _Bold);
