@@ -16,6 +16,7 @@ namespace Examples
                 case "treemge": return TreeMgeExample.Run(args);
                 case "codegen": return CodeGenExample.Run(args);
                 case "revit-proxy": return RevitProxyExample.Run(args);
+                case "dwg": return DwgExample.Run(args);
             }
             Console.Error.WriteLine("usage: Examples.exe <example> <arguments>; README.md lists the examples");
             return 1;
