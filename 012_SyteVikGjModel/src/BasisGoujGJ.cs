@@ -1,6 +1,4 @@
-using SyteVik.Geom;
 using SyteVik.Data;
-using SyteVik.Util;
 
 namespace SyteVik.GjModel
 {

@@ -1,4 +1,3 @@
-using SyteVik.Math;
 using SyteVik.Data;
 
 namespace SyteVik.GjModel

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using SyteVik.Math;
 using SyteVik.Data;
 using System.IO;
 

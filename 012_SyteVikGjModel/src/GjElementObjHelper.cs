@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using SyteVik.Graph;
 using SyteVik.Data;
 using SyteVik.EntEx;
-using SyteVik.Core;
 using System.Xml;
 
 namespace SyteVik.GjModel

@@ -1,5 +1,4 @@
 using System.Xml;
-using SyteVik.Math;
 using SyteVik.Data;
 using System.IO;
 

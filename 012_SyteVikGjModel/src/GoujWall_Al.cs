@@ -1,7 +1,6 @@
 using System.Xml;
 using System.IO;
 using SyteVik.Data;
-using SyteVik.Basic;
 using SyteVik.Graph;
 
 namespace SyteVik.GjModel

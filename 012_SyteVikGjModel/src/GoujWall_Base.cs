@@ -2,7 +2,6 @@ using System.Xml;
 using System.IO;
 using SyteVik.Data;
 using SyteVik.Graph;
-using SyteVik.Basic;
 
 namespace SyteVik.GjModel
 {

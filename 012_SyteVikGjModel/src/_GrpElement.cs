@@ -1,4 +1,3 @@
-using SyteVik.Core;
 using SyteVik.Data;
 using SyteVik.EntEx;
 using System.IO;

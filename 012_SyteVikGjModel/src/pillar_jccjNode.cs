@@ -2,7 +2,6 @@ using System.Xml;
 using System.IO;
 using SyteVik.Graph;
 using SyteVik.Data;
-using SyteVik.EntEx.Data;
 
 namespace SyteVik.GjModel
 {
