@@ -14,6 +14,8 @@ namespace SyteVik.Graph
         public static void RegisterGraphObj()
         {
             // 16000-16999 为图元类型已经注册
+            // The bare Entity, which elements hold until they get their geometry.
+            ObjManager.RegisteEx(16000, typeof(Entity));
             ObjManager.RegisteEx(16001, typeof(Segment));
             ObjManager.RegisteEx(16002, typeof(Circle));
             ObjManager.RegisteEx(16003, typeof(Arc));

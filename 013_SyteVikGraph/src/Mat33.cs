@@ -75,14 +75,18 @@ namespace SyteVik.Graph
 
         #endregion
         #region IXMLSerial
+        // The nine entries row by row, one Item element each.
         public void XmlDecode(XmlNode node)
         {
-            throw new NotSupportedException();
+            XmlNodeList items = node.SelectNodes("Item");
+            for (int i = 0; i < 9; i++)
+                m[i / 3, i % 3] = XmlConvert.ToDouble(items[i].InnerText);
         }
 
         public void XmlEncode(XmlNode node)
         {
-            throw new NotSupportedException();
+            foreach (double c in m)
+                node.AppendChild(node.OwnerDocument.CreateElement("Item")).InnerText = XmlConvert.ToString(c);
         }
 
         public string XmlText
