@@ -136,9 +136,9 @@ namespace SyteVik.GjModel
         {
             base.SaveToStream(stream);
             BinSerial.WriteToStream(stream, _name);
-            BinSerial.WriteToStream(stream, _atype);
+            BinSerial.WriteToStream(stream, (byte)_atype);
             BinSerial.WriteToStream(stream, _Aixe);
-            BinSerial.WriteToStream(stream, _AixeSou);
+            BinSerial.WriteToStream(stream, (byte)_AixeSou);
             BinSerial.WriteToStream(stream, _IsSign);
         }
 
@@ -148,7 +148,7 @@ namespace SyteVik.GjModel
         /// <param name="stream"></param>
         public override void LoadFromStream(Stream stream)
         {
-            // The type and the source index are read as single bytes and widened to int, so each
+            // The type and the source index are stored as single bytes and widened to int, so each
             // stored value lies between 0 and 255.
             base.LoadFromStream(stream);
             BinSerial.ReadFromStream(stream, ref _name);

@@ -119,9 +119,9 @@ namespace SyteVik.GjModel
         public override void XMLEncode(XmlNode node)
         {
             base.XMLEncode(node);
-            DataPacket.WriteXMLValue(node, "InsPoint", _InsPoint);
+            Primary.WriteXMLValue(node, "InsPoint", _InsPoint);
             DataPacket.WriteXMLValue(node, "CoorType", _CoorType);
-            DataPacket.WriteXMLValue(node, "aDot", _aDot);
+            Primary.WriteXMLValue(node, "aDot", _aDot);
             DataPacket.WriteXMLValue(node, "RoateType", _RoateType);
             DataPacket.WriteXMLValue(node, "CoorName", _CoorName);
             DataPacket.WriteXMLValue(node, "InitValue1", _InitValue1);

@@ -89,7 +89,7 @@ namespace SyteVik.GjModel
         }
 
         // 防水层以下的高度
-        private double[] _FsHArray;
+        private double[] _FsHArray = new Double[0];
         public double[] FsHArray
         {
             get { return this._FsHArray; }

@@ -273,24 +273,14 @@ namespace SyteVik.GjModel
 			BinSerial.ReadFromStream(stream, ref _Id);
 			BinSerial.ReadFromStream(stream, ref _SectionCode);
 			BinSerial.ReadFromStream(stream, ref _CentroidY);
-			// Each status byte is read into the existing array one by one, so the read relies on
-			// the array already having the length that was written. A buffer built by the
-			// constructor or by Clear has 32 entries. An array of another length left by
-			// assignment or XML decoding changes how many bytes are taken from the stream.
-			for(int i0=0;i0<_status.Length;i0++){
-			BinSerial.ReadFromStream(stream, ref _status[i0]);
-			}
+			// The arrays are read whole, with the count SaveToStream wrote before them.
+			BinSerial.ReadFromStream(stream, ref _status);
 			BinSerial.ReadFromStream(stream, ref _gctype);
 			BinSerial.ReadFromStream(stream, ref _rems2);
 			BinSerial.ReadFromStream(stream, ref _rems3);
 			BinSerial.ReadFromStream(stream, ref _rems4);
 			BinSerial.ReadFromStream(stream, ref _BaseGap);
-			// Like status, this reads one value per slot of the current array, 20 after
-			// construction or Clear. The count comes from the array in memory, not from the
-			// stream, so a different length shifts every field read after it.
-			for(int i0=0;i0<_RatioSeries.Length;i0++){
-			BinSerial.ReadFromStream(stream, ref _RatioSeries[i0]);
-			}
+			BinSerial.ReadFromStream(stream, ref _RatioSeries);
 			BinSerial.ReadFromStream(stream, ref _IsExcluded);
 		}
 		#endregion

@@ -178,7 +178,7 @@ namespace SyteVik.GjModel
             get { return _ParID; }
             set { _ParID = value; }
         }
-        private string[] _Pars;
+        private string[] _Pars = new string[] { };
         public string[] Pars
         {
             get { return _Pars; }

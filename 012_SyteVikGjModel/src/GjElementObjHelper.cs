@@ -153,9 +153,8 @@ namespace SyteVik.GjModel
             ObjManager.RegisteEx(16181, typeof(JcNodeRebarElement));
             ObjManager.RegisteEx(16206, typeof(JcNodeBianpoElement));
             ObjManager.RegisteEx(16207, typeof(JcNodeJointMeshElement));
-			// The group list gets its own id so it can be saved and rebuilt like the model
-			// objects, even though it is not a drawing or component type.
-			ObjManager.RegisteEx(16507, typeof(GrpElementList));
+			// GrpElementList is not a DataPacket and saves itself without a type id, so it is not
+			// registered; 16507 is SyteVik.Graph's NetPictureEntity.
 			// These ids for document, page and editor types sit outside the 16000 range used for
 			// model objects above. They follow the same rule: once saved, an id is fixed.
 			ObjManager.RegisteEx(7999, typeof(DataPageBase));

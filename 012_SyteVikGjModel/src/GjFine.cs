@@ -569,7 +569,7 @@ namespace SyteVik.GjModel
         /// This array has no initializer, so Paras stays null until Clear, a load or the setter
         /// gives it a value.
         /// </summary>
-        private string[] _Paras;
+        private string[] _Paras = new string[0];
         public string Jh
         {
             get { return _Jh; }

@@ -310,7 +310,7 @@ namespace SyteVik.GjModel
 
             BinSerial.ReadFromStream(stream, ref _IsAutoFK);
             BinSerial.ReadFromStream(stream, ref _IsXK);
-            BinSerial.ReadFromStream(stream, _KhBj);
+            _KhBj.LoadFromStream(stream);
             BinSerial.ReadFromStream(stream, ref _LJZJ_Min350);
             BinSerial.ReadFromStream(stream, ref _LJZJ_Max350);
             BinSerial.ReadFromStream(stream, ref _LiangWid);

@@ -168,8 +168,8 @@ namespace SyteVik.GjModel
             BinSerial.ReadFromStream(stream, ref this._SegCount);
             BinSerial.ReadFromStream(stream, ref this._Radius);
             BinSerial.ReadFromStream(stream, ref this._Thickness);
-            BinSerial.ReadFromStream(stream, this._InsertPoint);
-            BinSerial.ReadFromStream(stream, this._LineDir);
+            this._InsertPoint.LoadFromStream(stream);
+            this._LineDir.LoadFromStream(stream);
         }
     }
 }

@@ -141,7 +141,7 @@ namespace SyteVik.GjModel
             BinSerial.ReadFromStream(stream, ref this._Width);
             BinSerial.ReadFromStream(stream, ref this._Thickness);
             BinSerial.ReadFromStream(stream, ref this._Angle);
-            BinSerial.ReadFromStream(stream, this._InsertPoint);
+            this._InsertPoint.LoadFromStream(stream);
         }
     }
 }

@@ -602,11 +602,11 @@ namespace SyteVik.GjModel
             if (String.IsNullOrEmpty(ret) && Values.GetValue(name, out v, out s))
             {
                 // A parameter whose numeric value equals zero is returned as empty, which
-                // TransExpr then writes as "0"; the text s is used only for nonzero values.
+                // TransExpr then writes as "0"; otherwise its Value as text (s is its Expr).
                 if (MathEx.IsEqual(v, 0))
                     ret = "";
                 else
-                    ret = s;
+                    ret = Convert.ToString(v);
 
             }
             return ret;

@@ -86,7 +86,7 @@ namespace SyteVik.GjModel
                 base.LoadFromStream(stream);
 
                 BinSerial.ReadFromStream(stream, _JM);
-                BinSerial.ReadFromStream(stream, _Dir);
+                _Dir.LoadFromStream(stream);
             }		
 		}
 }

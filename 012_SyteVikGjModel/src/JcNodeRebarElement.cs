@@ -85,7 +85,7 @@ namespace SyteVik.GjModel
                 base.LoadFromStream(stream);
 
                 BinSerial.ReadFromStream(stream, _Gangjin);
-                BinSerial.ReadFromStream(stream, _BzInsertPoint);
+                _BzInsertPoint.LoadFromStream(stream);
             }		
 		}
 }

@@ -229,7 +229,7 @@ namespace SyteVik.GjModel
         /// <summary>
         /// 参数。
         /// </summary>
-        private double[] _Pars;
+        private double[] _Pars = new double[0];
         /// <summary>
         /// 参数。
         /// </summary>

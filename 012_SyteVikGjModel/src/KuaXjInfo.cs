@@ -50,7 +50,7 @@ namespace SyteVik.GjModel {
 		/*重载：将数据写入XML节点*/
 		public override void XMLEncode(XmlNode node) {
 			base.XMLEncode(node);
-			DataPacket.WriteXMLValue(node,"xjPoint",_xjPoint);
+			Graph.Primary.WriteXMLValue(node,"xjPoint",_xjPoint);
 			DataPacket.WriteXMLValue(node,"DJValue",_DJValue);
 			DataPacket.WriteXMLValue(node,"FJGJValue",_FJGJValue);
 			DataPacket.WriteXMLValue(node,"clWidth",_clWidth);
@@ -93,7 +93,7 @@ namespace SyteVik.GjModel {
 		/*重载：从流读取数据*/
 		public override void LoadFromStream(Stream stream) {
 			base.LoadFromStream(stream);
-			BinSerial.ReadFromStream(stream,(IBinSerial)_xjPoint);
+			_xjPoint.LoadFromStream(stream);
 			BinSerial.ReadFromStream(stream,ref _DJValue);
 			BinSerial.ReadFromStream(stream,ref _FJGJValue);
 			BinSerial.ReadFromStream(stream,ref _clWidth);

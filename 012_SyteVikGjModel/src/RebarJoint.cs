@@ -98,7 +98,7 @@ namespace SyteVik.GjModel
 
 		/// <summary>
 		/// Empties the bar lists and the old column info in place. It resets the definition strings
-		/// to null and the hook count, flag and region id to zero or false.
+		/// to null, the hook count, flag, region id and rectangle to zero or false.
 		/// </summary>
 		public override void Clear()
 		{
@@ -112,6 +112,7 @@ namespace SyteVik.GjModel
             _OldBarHookCount = 0 ;
             _isChangeAll = false ;
             _RegionID = 0 ;
+            _ARect = new ARect() ;
             _OldZhuJmInfo.Clear() ;
 		}
 
@@ -213,7 +214,7 @@ namespace SyteVik.GjModel
             BinSerial.ReadFromStream(stream, ref _GujinDef);
             BinSerial.ReadFromStream(stream, ref _OldBarHookCount);
             BinSerial.ReadFromStream(stream, ref _isChangeAll);
-            BinSerial.ReadFromStream(stream, _ARect);
+            _ARect.LoadFromStream(stream);
             BinSerial.ReadFromStream(stream, ref _RegionID);
             BinSerial.ReadFromStream(stream, _OldZhuJmInfo);
 		}

@@ -23,7 +23,7 @@ namespace SyteVik.GjModel
         public double Value4 { get { return _Value4; } set { _Value4 = value; } }
         private int _ShapeType;
         public int ShapeType { get { return _ShapeType; } set { _ShapeType = value; } }
-        private double[] _ValAry;
+        private double[] _ValAry = new double[0];
         public double[] ValAry { get { return _ValAry; } set { _ValAry = value; } }
 
         /// <summary>

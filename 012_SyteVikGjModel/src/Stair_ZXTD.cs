@@ -402,14 +402,14 @@ namespace SyteVik.GjModel
             BinSerial.ReadFromStream(stream, ref _ArmrestLength);
             BinSerial.ReadFromStream(stream, ref _BottomHeight);
             BinSerial.ReadFromStream(stream, ref _TopHeight);
-            BinSerial.ReadFromStream(stream, _InsertPoint);
+            _InsertPoint.LoadFromStream(stream);
             BinSerial.ReadFromStream(stream, _Gangjin);
             BinSerial.ReadFromStream(stream, ref _Angle);
             BinSerial.ReadFromStream(stream, ref _ComponentInfo);
             BinSerial.ReadFromStream(stream, ref _SbStepWidth);
             BinSerial.ReadFromStream(stream, ref _ZbStepWidth);
             BinSerial.ReadFromStream(stream, ref _XbStepWidth);
-            BinSerial.ReadFromStream(stream, _LineDir);
+            _LineDir.LoadFromStream(stream);
             BinSerial.ReadFromStream(stream, ref _XStepCount);
             BinSerial.ReadFromStream(stream, ref _SStepCount);
             BinSerial.ReadFromStream(stream, ref _StepWidth);
@@ -550,9 +550,9 @@ namespace SyteVik.GjModel
             BinSerial.WriteToStream(stream, _ParNames);
             BinSerial.WriteToStream(stream, _Pars);
             BinSerial.WriteToStream(stream, _JmPara);
-            // LoadFromStream expects an int flag before the shape body, and reads the body only
-            // when the flag is nonzero. Changing this writer means changing that reader in step.
-            Primary.WriteToStreamExNull(stream, _MacroData);
+            // An int flag (0 = no shape), then the shape body, as LoadFromStream reads them.
+            BinSerial.WriteToStream(stream, _MacroData == null ? 0 : 1);
+            if (_MacroData != null) BinSerial.WriteToStream(stream, _MacroData);
             return;
         }
 
@@ -567,7 +567,7 @@ namespace SyteVik.GjModel
             BinSerial.ReadFromStream(stream, _Pars);
             BinSerial.ReadFromStream(stream, _JmPara);
             // The MacroData block in the binary stream starts with an int flag that SaveToStream
-            // writes through WriteToStreamExNull. A zero flag means no shape body follows, so
+            // writes. A zero flag means no shape body follows, so
             // MacroData is not read and keeps whatever it held before loading. Any other value
             // means the shape body follows and is read into the existing MacroData object.
             n = 0; BinSerial.ReadFromStream(stream, ref n);

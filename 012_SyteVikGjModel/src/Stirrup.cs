@@ -74,9 +74,8 @@ namespace SyteVik.GjModel
             DataPacket.WriteXMLValue(node, "Typ", _Type);
             DataPacket.WriteXMLValue(node, "Points", _Points);
             DataPacket.WriteXMLValue(node, "Def", _Definition);
-            // The cast to object selects the object overload of WriteXMLValue for the center
-            // point.
-            DataPacket.WriteXMLValue(node, "Center", (object)_Center);
+            // The center point goes through Primary, which its reader uses too.
+            Primary.WriteXMLValue(node, "Center", _Center);
             DataPacket.WriteXMLValue(node, "R", _Radius);
         }
 

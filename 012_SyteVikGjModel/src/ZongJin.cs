@@ -89,7 +89,7 @@ namespace SyteVik.GjModel
 		{
 			base.XMLEncode(node);
 		     WriteXMLValue(node,"Typ",_Typ);
-			DataPacket.WriteXMLValue(node, "Pos", _Pos);
+			Primary.WriteXMLValue(node, "Pos", _Pos);
 			DataPacket.WriteXMLValue(node, "Def", _Def);
 
 		}

@@ -284,9 +284,8 @@ namespace SyteVik.GjModel
             SyteVik.Data.BinSerial.ReadFromStream(stream,ref _X_xmgj);
             SyteVik.Data.BinSerial.ReadFromStream(stream,ref _Y_xmgj);
             SyteVik.Data.BinSerial.ReadFromStream(stream,_QtGj);
-            // Read back through BinSerial into the existing point, although it was written with
-            // GrpElement; the two calls must stay compatible.
-            SyteVik.Data.BinSerial.ReadFromStream(stream,_RecordFP);
+            // The point is a struct: it reads itself in place (X, Y, as GrpElement wrote it).
+            _RecordFP.LoadFromStream(stream);
         }
     }
 }

@@ -360,8 +360,8 @@ namespace SyteVik.GjModel
 			SyteVik.Data.BinSerial.ReadFromStream(stream, _calcSetting);
 			SyteVik.Data.BinSerial.ReadFromStream(stream, ref _TopHeight);
 			SyteVik.Data.BinSerial.ReadFromStream(stream, ref _Bottom);
-			SyteVik.Data.BinSerial.ReadFromStream(stream, _Center);
-			SyteVik.Data.BinSerial.ReadFromStream(stream, _InsertPoint);
+			_Center.LoadFromStream(stream);
+			_InsertPoint.LoadFromStream(stream);
 			SyteVik.Data.BinSerial.ReadFromStream(stream, ref _mdj);
 			SyteVik.Data.BinSerial.ReadFromStream(stream, _Qtgj);
 		}

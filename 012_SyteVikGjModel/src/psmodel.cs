@@ -555,12 +555,12 @@ namespace SyteVik.GjModel
             BinSerial.ReadFromStream(stream, ref _StartBottomHeight);
             BinSerial.ReadFromStream(stream, ref _EndBottomHeight);
             BinSerial.ReadFromStream(stream, ref _ZJAngle);
-            // The points are read into the existing objects, as with _Jm, without a ref.
-            BinSerial.ReadFromStream(stream, _WalldirA);
-            BinSerial.ReadFromStream(stream, _WalldirB);
+            // The points are structs: each reads itself in place.
+            _WalldirA.LoadFromStream(stream);
+            _WalldirB.LoadFromStream(stream);
             BinSerial.ReadFromStream(stream, ref _WallWidthA);
             BinSerial.ReadFromStream(stream, ref _WallWidthB);
-            BinSerial.ReadFromStream(stream, _Entityinpoint);
+            _Entityinpoint.LoadFromStream(stream);
             BinSerial.ReadFromStream(stream, ref _PCType);
             BinSerial.ReadFromStream(stream, ref _JxCount);
         }
