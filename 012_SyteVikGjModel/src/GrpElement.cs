@@ -332,8 +332,8 @@ namespace SyteVik.GjModel
 
         /// <summary>
         /// Nested objects are copied into the existing instances with AssignFrom rather than by
-        /// sharing references; strings and numbers are copied directly. A source of another type
-        /// copies only the base fields.
+        /// sharing references (the entity is first made of the source's kind); strings and
+        /// numbers are copied directly. A source of another type copies only the base fields.
         /// </summary>
         public override void AssignFrom(DataPacket sou)
         {
@@ -343,6 +343,8 @@ namespace SyteVik.GjModel
             {
                 _GrpId = a._GrpId;
                 _Name = a._Name;
+                if (a._Entity != null && _Entity.GetType() != a._Entity.GetType())
+                    _Entity = (Entity)Activator.CreateInstance(a._Entity.GetType());
                 _Entity.AssignFrom(a._Entity);
                 _SubType = a._SubType;
                 _Gjmx.AssignFrom(a._Gjmx);
