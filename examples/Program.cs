@@ -17,6 +17,7 @@ namespace Examples
                 case "codegen": return CodeGenExample.Run(args);
                 case "revit-proxy": return RevitProxyExample.Run(args);
                 case "dwg": return DwgExample.Run(args);
+                case "gjmodel": return GjModelExample.Run(args);
             }
             Console.Error.WriteLine("usage: Examples.exe <example> <arguments>; README.md lists the examples");
             return 1;
