@@ -113,8 +113,7 @@ namespace SyteVik.GjModel
         #region vIrtualFunction
 
         /// <summary>
-        /// Only the point, flag and text fields are written under XML tags; the line list is not
-        /// among them.
+        /// The point, flag and text fields and the line list are written under XML tags.
         /// </summary>
         public override void XMLEncode(XmlNode node)
         {
@@ -126,6 +125,7 @@ namespace SyteVik.GjModel
             DataPacket.WriteXMLValue(node, "CoorName", _CoorName);
             DataPacket.WriteXMLValue(node, "InitValue1", _InitValue1);
             DataPacket.WriteXMLValue(node, "InitValue2", _InitValue2);
+            DataPacket.WriteXMLValue(node, "Aixes", _Aixes);
         }
 
         /// <summary>
@@ -141,12 +141,13 @@ namespace SyteVik.GjModel
             DataPacket.ReadXMLValue(node, "CoorName", ref _CoorName);
             DataPacket.ReadXMLValue(node, "InitValue1", ref _InitValue1);
             DataPacket.ReadXMLValue(node, "InitValue2", ref _InitValue2);
+            DataPacket.ReadXMLValue(node, "Aixes", _Aixes);
         }
 
         #region Doc
 
         /// <summary>
-        /// The points are shared by reference with the source; the line list is not copied here.
+        /// The points are shared by reference with the source; the lines are copied.
         /// </summary>
         public override void AssignFrom(DataPacket sou)
         {
@@ -156,6 +157,7 @@ namespace SyteVik.GjModel
             if (DocSrc != null)
             {
                 _InsPoint = DocSrc._InsPoint;
+                _Aixes.AssignFrom(DocSrc._Aixes);
                 _CoorType = DocSrc._CoorType;
                 _aDot = DocSrc._aDot;
                 _RoateType = DocSrc._RoateType;
@@ -201,8 +203,8 @@ namespace SyteVik.GjModel
             Primary.ReadFromStream(stream, out _InsPoint);
             int pos = 0;
             BinSerial.ReadFromStream(stream, ref pos);
-            // Lines are added to the existing list without clearing it first, so loading into a
-            // used object adds to the lines it already has.
+            // The stored lines replace those the object held.
+            _Aixes.Clear();
             for (int i = 0; i < pos; i++)
             {
                 // A new object is made for each line so that the entries never share state.
