@@ -59,13 +59,14 @@ public class GjModelTests
     [MemberData(nameof(RegisteredTypes))]
     public void RegisteredTypeRoundTripsThroughBinaryXmlAndAssignFromAndClears(string name, int id)
     {
-        DataPacket source = Filled(id);
+        DataPacket source = Filled(id, 0);
         string expected = Snapshot(source);
 
         var stream = new MemoryStream();
         source.SaveToStream(stream);
         stream.Position = 0;
-        DataPacket loaded = ObjManager.CreateDataPacket(id);
+        // Loading into a record that holds other values replaces them.
+        DataPacket loaded = Filled(id, 45);
         loaded.LoadFromStream(stream);
         Assert.Equal(stream.Length, stream.Position);
         AssertSame("binary", expected, Snapshot(loaded));
@@ -253,9 +254,9 @@ public class GjModelTests
 
     private static int _next;
 
-    private static DataPacket Filled(int id)
+    private static DataPacket Filled(int id, int start)
     {
-        _next = 0;
+        _next = start;
         DataPacket packet = ObjManager.CreateDataPacket(id);
         Fill(packet, 0);
         return packet;
@@ -279,8 +280,8 @@ public class GjModelTests
     {
         foreach (FieldInfo f in Fields(target.GetType()))
         {
-            // A table's or document's identity is set by its constructor and not stored.
-            if (f.IsInitOnly || f.DeclaringType.Assembly == typeof(DataPacket).Assembly && f.DeclaringType != typeof(DataPacket))
+            // The framework's own fields (status word, a table's identity) are its tests' concern.
+            if (f.IsInitOnly || f.DeclaringType.Assembly == typeof(DataPacket).Assembly)
                 continue;
             object value = Make(f.FieldType, f.GetValue(target), depth);
             if (value != null)
@@ -332,7 +333,7 @@ public class GjModelTests
             return box;
         }
         DataPacket packet = current as DataPacket;
-        if (packet == null || depth > 3 || packet.GetType().Assembly != typeof(GrpElement).Assembly)
+        if (packet == null || depth > 3 || packet.GetType().Assembly == typeof(Entity).Assembly)
             return null;
         Fill(packet, depth + 1);
         DataList list2 = packet as DataList;
