@@ -119,7 +119,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// self is not used; only the pointer and count reach the fill routine.
+	/// self is not used; only the pointer and count reach the deallocator.
 	/// </summary>
 	internal unsafe static void FillYbBuffer(std.yb* self, sbyte* _Ptr, ulong _Count)
 	{
@@ -215,7 +215,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// This is the largest element count for this container, two below the unsigned 64-bit maximum.
+	/// This is the largest element count for this container, one below the unsigned 64-bit maximum.
 	/// </summary>
 	internal unsafe static ulong MaxSizePf(std.pf* self)
 	{

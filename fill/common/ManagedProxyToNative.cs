@@ -8,6 +8,7 @@ internal enum ManagedProxyToNativeOption
     ReturnNullIfNotExist = 1,
     AllowNull = 1,
     NilPointer = 1,
+    PassNullNativeObject = 1,
 }
 
 /// <summary>
