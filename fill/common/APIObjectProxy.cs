@@ -55,5 +55,10 @@ namespace Autodesk.Revit.Proxy.DB
         internal unsafe ElementProxy(void* @object, [MarshalAs(UnmanagedType.U1)] bool owned = false) : base(@object, owned)
         {
         }
+
+        internal unsafe Element* getNativeObjectAsElement()
+        {
+            return (Element*)m_pNativeObject;
+        }
     }
 }

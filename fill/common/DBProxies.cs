@@ -74,6 +74,11 @@ namespace Autodesk.Revit.Proxy.DB
         internal unsafe FamilyInstanceProxy(FamilyInstance* @object) : base(@object)
         {
         }
+
+        internal unsafe FamilyInstance* getNativeObjectAsFamilyInstance()
+        {
+            return (FamilyInstance*)m_pNativeObject;
+        }
     }
 
     class ElementTypeProxy : ElementProxy

@@ -20,6 +20,7 @@ internal struct SketchPlane { }
 internal struct Pick { }
 internal struct ADocument { }
 internal struct DBView { }
+internal struct Element { }
 /// <summary>8 bytes: the value.</summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Int64Wrapper { }
 /// <summary>The point's coordinates, as doubles from its start.</summary>
