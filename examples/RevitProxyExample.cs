@@ -2,6 +2,8 @@ extern alias Proxy003;
 extern alias Proxy016;
 extern alias Proxy014;
 extern alias Proxy002;
+extern alias Proxy008;
+extern alias Proxy001;
 using System;
 using Proxy003::Autodesk.Revit.Proxy.DB;
 using Proxy016::Autodesk.Revit.Proxy.DB.Structure;
@@ -12,6 +14,10 @@ using Core014 = Proxy014::NativeCore;
 using Module014 = Proxy014::Module1;
 using Core002 = Proxy002::NativeCore;
 using Module002 = Proxy002::Module1;
+using Core008 = Proxy008::NativeCore;
+using Module008 = Proxy008::Module1;
+using Core001 = Proxy001::NativeCore;
+using Module001 = Proxy001::Module1;
 
 namespace Examples
 {
@@ -28,6 +34,8 @@ namespace Examples
             Structural016();
             Rebar014();
             Views002();
+            HostObj008();
+            BuildingSystems001();
             return 0;
         }
 
@@ -115,6 +123,48 @@ namespace Examples
             Module002.DeleteFolderItemInfo(info, 1);
             Console.WriteLine("  scalar deleting destructor, flags 1: destructors run " + Core002.Destructed + ", block freed " + !Core002.IsLive(info));
             Console.WriteLine("  live native blocks: " + Core002.LiveBlocks);
+        }
+
+        private static void HostObj008()
+        {
+            Console.WriteLine("008_part");
+            var info = (Proxy008::WallSweepInfo*)Core008.New(64);
+            Console.WriteLine("  native WallSweepInfo, 64 bytes at " + Hex(info));
+            Proxy008::Autodesk.Revit.Proxy.DB.WallSweepInfoProxy proxy = null;
+            Module008.WrapWallSweepInfoOut(info, ref proxy);
+            Console.WriteLine("  NativeToManaged: borrowed " + proxy.GetType().Name);
+            Proxy008::WallSweepInfo* back = null;
+            Module008.ConvertWallSweepInfoToNative(proxy, &back, null);
+            Console.WriteLine("  ManagedToNative: " + Hex(back) + (back == info ? ", the same object" : ", another object"));
+            var param = new Proxy008::ManagedProxyToNativeParameter { ArgName = "wallSweepInfo", Option = Proxy008::ManagedProxyToNativeOption.PassNullNativeObject };
+            Module008.ConvertWallSweepInfoToNative(null, &back, param);
+            Console.WriteLine("  ManagedToNative of no proxy with PassNullNativeObject: " + Hex(back));
+            proxy.Dispose();
+            Console.WriteLine("  borrowed proxy disposed, object still live " + Core008.IsLive(info));
+            Module008.DeleteWallSweepInfo(info, 5);
+            Console.WriteLine("  deleting destructor, flags 5 (sized delete): destructors run " + Core008.Destructed + ", block freed " + !Core008.IsLive(info));
+            Console.WriteLine("  live native blocks: " + Core008.LiveBlocks);
+        }
+
+        private static void BuildingSystems001()
+        {
+            Console.WriteLine("001_part");
+            var data = (Proxy001::PipePressureDropData*)Core001.New(168);
+            Console.WriteLine("  native PipePressureDropData, 168 bytes at " + Hex(data));
+            Proxy001::Autodesk.Revit.Proxy.DB.Plumbing.PipePressureDropDataProxy proxy = null;
+            Module001.ConvertPipePressureDropDataFromNative(data, ref proxy);
+            Console.WriteLine("  NativeToManaged: borrowed " + proxy.GetType().Name);
+            Proxy001::PipePressureDropData* back = null;
+            Module001.ConvertPipePressureDropDataProxyToNative(proxy, &back, null);
+            Console.WriteLine("  ManagedToNative: " + Hex(back) + (back == data ? ", the same object" : ", another object"));
+            var param = new Proxy001::ManagedProxyToNativeParameter { ArgName = "data", Option = Proxy001::ManagedProxyToNativeOption.AllowNullObjectAndAssignNull };
+            Module001.ConvertPipePressureDropDataProxyToNative(null, &back, param);
+            Console.WriteLine("  ManagedToNative of no proxy with AllowNullObjectAndAssignNull (= ALLOW_NULL): " + Hex(back));
+            proxy.Dispose();
+            Console.WriteLine("  borrowed proxy disposed, object still live " + Core001.IsLive(data));
+            Module001.DeletePipePressureDropData(data, 1);
+            Console.WriteLine("  deleting destructor, flags 1: destructors run " + Core001.Destructed + ", block freed " + !Core001.IsLive(data));
+            Console.WriteLine("  live native blocks: " + Core001.LiveBlocks);
         }
     }
 }
