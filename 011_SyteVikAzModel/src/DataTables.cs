@@ -140,8 +140,10 @@ namespace SyteVik.AzModel
             base.LoadFromStream(stream);
             BinSerial.ReadFromStream(stream, _Models);
             // Streams from before version 2002 contain no MaxRange, so it keeps its current value.
+            // ARect is a struct: it loads itself in place (passed as IBinSerial a boxed copy would
+            // be filled instead).
             if (this.LoadVersion >= 2002){
-                BinSerial.ReadFromStream(stream, _MaxRange);
+                _MaxRange.LoadFromStream(stream);
             }
         }
     }
