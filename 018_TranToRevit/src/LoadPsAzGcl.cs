@@ -42,6 +42,9 @@ namespace TranToRevit
             UIApplication revit = CommandData.Application;
             app = revit.Application;
             doc = revit.ActiveUIDocument.Document;
+            // The file's drawn entities and elements are rebuilt from their registered type ids.
+            GraphModel.GraphObjHelper.RegisterGraphObj();
+            AzModel.AzElementObjHelper.RegisterGraphObj();
 
             // A cancelled dialog, a file that cannot be opened, or a file without the expected
             // entry all count as a failure, and nothing is imported.
@@ -391,7 +394,7 @@ namespace TranToRevit
             if ((object)par != null)
             {
                 ElementId elmId = RevitTranFunc.SearchElementId(doc, BuiltInCategory.OST_CableTrayFitting, valueTypeName, valueFimalyName);
-                if ((object)elmId != null)
+                if (elmId != ElementId.InvalidElementId)
                 par.Set(elmId);
             }
         }
@@ -722,8 +725,8 @@ namespace TranToRevit
         }
         /// <summary>
         /// Adds the short pipe between the branch and the head. Z is Hi × 1000 and the pipe runs
-        /// Lgcd × 1000 down, or both up and down for the two-way kind. For example, Hi 3.2 and Lgcd
-        /// 0.1 give a pipe from 3200 to 3100 before the offset.
+        /// Lgcd × 1000 down, or for the two-way kind Lgcd × 1000 up and XLgcd × 1000 down. For
+        /// example, Hi 3.2 and Lgcd 0.1 give a pipe from 3200 to 3100 before the offset.
         /// </summary>
         private void AddSprinklerPipe(Document doc, ElementId pipeId, ElementId pipeSysTypeId, Level level, AzModel.ElmSprinkler psSprinkler, Offset offset)
         {
@@ -734,7 +737,7 @@ namespace TranToRevit
             {
                 XYZ endXYZ1 = RevitTranFunc.OffsetXYZ(new XYZ(p.X, p.Y, psSprinkler.Hi * 1000 + psSprinkler.Lgcd * 1000), offset);
                 AddPipe(doc, pipeSysTypeId, pipeId, level, startXYZ, endXYZ1, psSprinkler.DefaultSize);
-                XYZ endXYZ2 = RevitTranFunc.OffsetXYZ(new XYZ(p.X, p.Y, psSprinkler.Hi * 1000 - psSprinkler.Lgcd * 1000), offset);
+                XYZ endXYZ2 = RevitTranFunc.OffsetXYZ(new XYZ(p.X, p.Y, psSprinkler.Hi * 1000 - psSprinkler.XLgcd * 1000), offset);
                 AddPipe(doc, pipeSysTypeId, pipeId, level, startXYZ, endXYZ2, psSprinkler.DefaultSize);
             }
             else

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using System.Reflection;
 using Autodesk.Revit.DB;
+using Document = Autodesk.Revit.DB.Document;
 using Autodesk.Revit.DB.Plumbing;
 
 using SyteVik.Graph;
@@ -27,10 +28,9 @@ namespace TranToRevit
             bool result = false;
 
             string folerPath = Assembly.GetExecutingAssembly().Location;
-            // The family file is looked for in a "FamilyLib" folder beside this assembly, cut at
-            // the last backslash of its location. A file that is not there is skipped without any
-            // error.
-            folerPath = folerPath.Substring(0, folerPath.LastIndexOf('\\')) + "\\FamilyLib\\";
+            // The family file is looked for in a "FamilyLib" folder beside this assembly. A file
+            // that is not there is skipped without any error.
+            folerPath = Path.GetDirectoryName(folerPath) + "\\FamilyLib\\";
             string fullFileName = folerPath + fileName;
             if (File.Exists(fullFileName))
             {
@@ -155,7 +155,7 @@ namespace TranToRevit
         {
             Element element = SearchElement(doc, elementType, typeName, familyName);
             if (element != null) return element.Id;
-            return null;
+            return ElementId.InvalidElementId;
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace TranToRevit
         {
             Element element = SearchElement(doc, category, typeName, familyName);
             if (element != null) return element.Id;
-            return null;
+            return ElementId.InvalidElementId;
         }
 
         /// <summary>

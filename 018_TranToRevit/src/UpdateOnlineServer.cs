@@ -2,13 +2,13 @@ using System;
 using System.Reflection;
 using System.Xml;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Windows;
 using System.Windows.Controls;
 using System.Net.NetworkInformation;
 using System.ServiceModel;
 using System.Collections;
 using SyteVik.Data;
-using SyteVik.Query;
 using System.Windows.Forms;
 using SyteVik.Service;
 using SyteVik.Enterprise.Appication;
@@ -25,6 +25,18 @@ namespace TranToRevit
         /// only in the classify mark they send.
         /// </summary>
         public const string ServerUrl = "http://update.vendor.example/OnLineUpgradeUTF8/Service/UpgradeManageSvr.assx";
+        /// <summary>
+        /// The endpoint used: the "UpgradeServerUrl" setting of TranToRevit.dll.config beside the
+        /// add-in, else ServerUrl.
+        /// </summary>
+        public static string Url
+        {
+            get
+            {
+                KeyValueConfigurationElement setting = ConfigurationManager.OpenExeConfiguration(Assembly.GetExecutingAssembly().Location).AppSettings.Settings["UpgradeServerUrl"];
+                return setting == null ? ServerUrl : setting.Value;
+            }
+        }
         public const string InstallMark = "TranToRevit";
         /// <summary>
         /// This mark tells the service that a load event is being recorded, as opposed to an
@@ -40,7 +52,7 @@ namespace TranToRevit
         {
             bool result = false;
             UpgradeManageSvrHttpClient client = new UpgradeManageSvrHttpClient();
-            client.Url = ServerUrl;
+            client.Url = Url;
             IUpgradeManageSvr svr = client;
             // The arguments follow the interface order userName, userIp, userKey, softName,
             // softClassify, softVersion. So the MAC address goes in as userKey, the assembly
@@ -62,7 +74,7 @@ namespace TranToRevit
         public static void AddAzUseOperation()
         {
             UpgradeManageSvrHttpClient client = new UpgradeManageSvrHttpClient();
-            client.Url = ServerUrl;
+            client.Url = Url;
             IUpgradeManageSvr svr = client;
             // The same query is reused only to log a load event. The returned file list is
             // ignored.

@@ -8,7 +8,10 @@ namespace SyteVik.Service
     {
         public PublishNameAttribute(string name)
         {
+            Name = name;
         }
+
+        public string Name { get; private set; }
     }
 
     /// <summary>Marks a published method; paramName names a parameter sent as a packet.</summary>
