@@ -18,6 +18,7 @@ namespace Examples
                 case "revit-proxy": return RevitProxyExample.Run(args);
                 case "dwg": return DwgExample.Run(args);
                 case "gjmodel": return GjModelExample.Run(args);
+                case "revit-addin": return RevitAddinExample.Run(args);
             }
             Console.Error.WriteLine("usage: Examples.exe <example> <arguments>; README.md lists the examples");
             return 1;

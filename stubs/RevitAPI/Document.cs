@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB
             ILookup<string, string> lines = File.ReadAllLines(filename).Where(l => l.Contains("="))
                 .ToLookup(l => l.Substring(0, l.IndexOf('=')).Trim(), l => l.Substring(l.IndexOf('=') + 1).Trim());
             BuiltInCategory category = (BuiltInCategory)Enum.Parse(typeof(BuiltInCategory), lines["category"].First());
-            family = new Family { Name = name, Category = category };
+            family = new Family { Name = name };
             Add(family);
             foreach (string type in lines["type"])
             {
