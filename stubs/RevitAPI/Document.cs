@@ -328,8 +328,7 @@ namespace Autodesk.Revit.Attributes
     public enum TransactionMode
     {
         Automatic,
-        Manual,
-        ReadOnly
+        Manual
     }
 
     /// <summary>How the host wraps the command: with Automatic, in one transaction of its own.</summary>

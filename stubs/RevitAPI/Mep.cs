@@ -18,7 +18,6 @@ namespace Autodesk.Revit.DB
         private XYZ _end;
         private XYZ _up;
         private readonly List<Connector> _connectors = new List<Connector>();
-        internal ElementId SystemTypeId;
 
         internal MEPCurve()
         {
@@ -45,7 +44,6 @@ namespace Autodesk.Revit.DB
             if (start.DistanceTo(end) < 1e-6)
                 throw new ArgumentException("The ends are too close together.");
             TypeId = typeId;
-            SystemTypeId = systemTypeId;
             Level = (Level)document.GetElement(levelId);
             _start = start;
             _end = end;
@@ -170,12 +168,9 @@ namespace Autodesk.Revit.DB
         public RoutingPreferenceRule(ElementId MEPPartId, string description)
         {
             this.MEPPartId = MEPPartId;
-            Description = description;
         }
 
         public ElementId MEPPartId { get; private set; }
-
-        public string Description { get; private set; }
 
         public void AddCriterion(RoutingCriterionBase criterion)
         {
