@@ -157,46 +157,35 @@ public class TranToRevitTests : IDisposable
         Assert.Equal(22, All<Element>().Where(e => e is MEPCurve || e is FamilyInstance).Sum(e => Ends(e).Sum(c => c.AllRefs.Size)) / 2);
     }
 
-    /// <summary>Unticks the floor dialog's nodes whose text starts with one of the names before it is answered.</summary>
-    private sealed class Untick : IMessageFilter
-    {
-        private readonly string[] _names;
-        private bool _done;
-
-        public Untick(params string[] names)
-        {
-            _names = names;
-        }
-
-        public bool PreFilterMessage(ref Message m)
-        {
-            TranInfoForm form = Application.OpenForms.OfType<TranInfoForm>().FirstOrDefault(f => f.Modal);
-            if (form == null || _done)
-                return false;
-            _done = true;
-            TreeView tree = form.Controls.OfType<TreeView>().Single();
-            foreach (TreeNode node in tree.Nodes.Cast<TreeNode>().SelectMany(f => new[] { f }.Concat(f.Nodes.Cast<TreeNode>())))
-            {
-                if (_names.Any(node.Text.StartsWith))
-                    node.Checked = false;
-            }
-            return false;
-        }
-    }
-
     [Fact]
     public void OnlyTheFloorsAndModelsTickedInTheFloorDialogAreImported()
     {
         string file = ModelFile();
-        var untick = new Untick("2F", "给水");
-        Application.AddMessageFilter(untick);
+        // Started before the timer that answers the dialogs, this one ticks first once the floor
+        // dialog is up (closed dialogs stay in OpenForms) and unticks 2F and the water model.
+        List<TranInfoForm> old = Application.OpenForms.OfType<TranInfoForm>().ToList();
+        var untick = new Timer { Interval = 1 };
+        untick.Tick += (sender, e) =>
+        {
+            TranInfoForm form = Application.OpenForms.OfType<TranInfoForm>().FirstOrDefault(f => f.Modal && !old.Contains(f));
+            if (form == null)
+                return;
+            untick.Stop();
+            TreeView tree = form.Controls.OfType<TreeView>().Single();
+            foreach (TreeNode node in tree.Nodes.Cast<TreeNode>().SelectMany(f => new[] { f }.Concat(f.Nodes.Cast<TreeNode>())))
+            {
+                if (node.Text.StartsWith("2F") || node.Text.StartsWith("给水"))
+                    node.Checked = false;
+            }
+        };
+        untick.Start();
         try
         {
             Assert.Equal(Result.Succeeded, Run(file, "OK"));
         }
         finally
         {
-            Application.RemoveMessageFilter(untick);
+            untick.Dispose();
         }
         Assert.Equal(new[] { "标高 1 0", "1F 9.84252" }, Levels());
         Assert.Equal(new[] { "喷淋管道_Ps" }, All<MEPCurveType>().Where(t => t.Name.EndsWith("_Ps")).Select(t => t.Name));
