@@ -29,7 +29,7 @@ namespace TranToRevit
         /// The endpoint used: the "UpgradeServerUrl" setting of TranToRevit.dll.config beside the
         /// add-in, else ServerUrl.
         /// </summary>
-        public static string Url
+        private static string Url
         {
             get
             {
