@@ -158,20 +158,21 @@ namespace UpgradeServer
             if (!Directory.Exists(folder))
                 return;
             string[] files = Directory.GetFiles(folder, "*", SearchOption.AllDirectories);
+            Version[] versions = Array.ConvertAll(files, AssemblyVersion);
             Version newest = new Version(0, 0);
-            foreach (string file in files)
+            foreach (Version v in versions)
             {
-                Version v = AssemblyVersion(file);
                 if (v != null && v > newest)
                     newest = v;
             }
             Version have;
             if (Version.TryParse(version, out have) && newest <= have)
                 return;
-            foreach (string file in files)
+            for (int i = 0; i < files.Length; i++)
             {
+                string file = files[i];
+                Version v = versions[i];
                 XmlElement item = (XmlElement)result.AppendChild(result.OwnerDocument.CreateElement("Item"));
-                Version v = AssemblyVersion(file);
                 string relative = Path.GetDirectoryName(file).Substring(folder.TrimEnd(Path.DirectorySeparatorChar).Length).TrimStart(Path.DirectorySeparatorChar);
                 Field(item, "FileName", Path.GetFileName(file));
                 Field(item, "FileVersion", v == null ? "" : v.ToString());
