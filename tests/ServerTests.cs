@@ -57,7 +57,6 @@ public class ServerIOAccessTests : IDisposable
     public void EditFileWithAFolderMovesTheBackupThere(FolderState state, string folder)
     {
         string backups = _startup.Folder(folder);
-        _startup.Own(Path.Combine(_startup.Root, folder.Split('/')[0]));
         string path = _dir.File("p.htm");
         File.WriteAllText(path, "old");
         Assert.True(IOAccess.EditFile(path, "new", true, state));

@@ -32,12 +32,18 @@ namespace Tests.Support
             return path;
         }
 
-        /// <summary>Creates a directory below the folder; it is removed with all it holds.</summary>
+        /// <summary>
+        /// Creates a directory below the folder; it and each missing directory above it are
+        /// removed with all they hold.
+        /// </summary>
         public string Folder(string relative)
         {
             string path = Path.Combine(Root, relative);
             if (!Directory.Exists(path))
             {
+                string parent = Path.GetDirectoryName(relative);
+                if (parent != "")
+                    Folder(parent);
                 Own(path);
                 Directory.CreateDirectory(path);
             }
