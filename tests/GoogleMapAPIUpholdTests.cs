@@ -101,13 +101,6 @@ public class GoogleMapAPIUpholdTests : IDisposable
         return detail;
     }
 
-    private XmlElement Saved(string path)
-    {
-        var doc = new XmlDocument();
-        doc.Load(Path.Combine(_startup.Root, "Tree.xml"));
-        return (XmlElement)doc.SelectSingleNode(path);
-    }
-
     private string Read(string relative)
     {
         return File.ReadAllText(Path.Combine(_startup.Root, relative));
@@ -146,7 +139,7 @@ public class GoogleMapAPIUpholdTests : IDisposable
             Assert.Empty(Save(detail));
             Assert.Equal(DialogResult.OK, detail.DialogResult);
         }
-        XmlElement added = Saved("GARoot/Basic/Polyline");
+        XmlElement added = _startup.Saved("GARoot/Basic/Polyline");
         Assert.Equal("Simple polyline", added.GetAttribute("Text"));
         Assert.Equal("3", added.GetAttribute("Deep"));
         Assert.Equal("polyline.htm", added.GetAttribute("SourceURL"));
@@ -166,7 +159,7 @@ public class GoogleMapAPIUpholdTests : IDisposable
             Assert.True(Get<TextBox>(detail, "txtSourceURL").ReadOnly);
             Assert.Empty(Save(detail));
         }
-        Assert.Equal("Hello map 2", Saved("GARoot/Basic/Hello").GetAttribute("Text"));
+        Assert.Equal("Hello map 2", _startup.Saved("GARoot/Basic/Hello").GetAttribute("Text"));
         Assert.Equal("<html>new</html>", Read("Source/hello.htm"));
         Assert.Equal("New notes", Read("GA/hello.txt"));
         Assert.Equal("<html>hello map, map</html>", File.ReadAllText(Assert.Single(Directory.GetFiles(Path.Combine(_startup.Root, "Source/Backup")))));
@@ -179,10 +172,10 @@ public class GoogleMapAPIUpholdTests : IDisposable
     {
         Select("Hello map");
         Assert.Equal(new[] { "将删除Hello map节点,你确定吗？" }, Menu("itemDel", "Cancel"));
-        Assert.NotNull(Saved("GARoot/Basic/Hello"));
+        Assert.NotNull(_startup.Saved("GARoot/Basic/Hello"));
         Select("Hello map");
         Assert.Equal(new[] { "将删除Hello map节点,你确定吗？" }, Menu("itemDel", "OK"));
-        Assert.Null(Saved("GARoot/Basic/Hello"));
+        Assert.Null(_startup.Saved("GARoot/Basic/Hello"));
         Assert.False(File.Exists(Path.Combine(_startup.Root, "Source/hello.htm")));
         Assert.False(File.Exists(Path.Combine(_startup.Root, "GA/hello.txt")));
         Assert.Null(Node("Hello map"));
@@ -244,7 +237,7 @@ public class GoogleMapAPIUpholdTests : IDisposable
         Select("Basic samples");
         Assert.Equal(new[] { "当前只支持Deep=3的节点编辑" }, Menu("itemEdit"));
         Assert.Equal(new[] { "当前只支持Deep=3的节点编辑" }, Menu("itemDel"));
-        Assert.NotNull(Saved("GARoot/Basic/Hello"));
+        Assert.NotNull(_startup.Saved("GARoot/Basic/Hello"));
     }
 
     [Fact]
@@ -258,7 +251,7 @@ public class GoogleMapAPIUpholdTests : IDisposable
         _startup.Write("GA/polyline.txt", "kept");
         using (GAEditDetail detail = Fill(group, DetailStatus.New, "Polyline", "Simple polyline", "page", "notes"))
             Assert.Equal(new[] { "已存在同名文件，为确保系统稳定运行，创建文件失败！请重新输入文件名" }, Save(detail));
-        Assert.Null(Saved("GARoot/Basic/Polyline"));
+        Assert.Null(_startup.Saved("GARoot/Basic/Polyline"));
         Assert.False(File.Exists(Path.Combine(_startup.Root, "Source/polyline.htm")));
         Assert.Equal("kept", Read("GA/polyline.txt"));
     }

@@ -92,9 +92,7 @@ public class ServerXMLAccessTests : IDisposable
 
     private XmlElement Saved()
     {
-        var doc = new XmlDocument();
-        doc.Load(Path.Combine(_startup.Root, "Tree.xml"));
-        return (XmlElement)doc.SelectSingleNode("GARoot/G1/N1");
+        return _startup.Saved("GARoot/G1/N1");
     }
 
     [Fact]

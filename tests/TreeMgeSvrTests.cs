@@ -23,13 +23,6 @@ public class TreeMgeSvrTests : IDisposable
         return new TreeAttr { Name = "T1", Text = text, Deep = 3, Parent = "G1", Comment = comment, Tag = "tag" };
     }
 
-    private XmlElement Saved(string path)
-    {
-        var doc = new XmlDocument();
-        doc.Load(Path.Combine(_startup.Root, "Tree.xml"));
-        return (XmlElement)doc.SelectSingleNode(path);
-    }
-
     [Fact]
     public void GetConfigReadsAKeyFromConfigXmlInTheWorkingFolder()
     {
@@ -72,18 +65,18 @@ public class TreeMgeSvrTests : IDisposable
     {
         _startup.Write("Tree.xml", Tree);
         XmlHelper.WriteNodeToTree(Node("t", "c"));
-        XmlElement added = Saved("BLRoot/G1/T1");
+        XmlElement added = _startup.Saved("BLRoot/G1/T1");
         Assert.Equal("t", added.GetAttribute("Text"));
         Assert.Equal("3", added.GetAttribute("Deep"));
         Assert.Equal("c", added.GetAttribute("Comment"));
         Assert.Equal("tag", added.GetAttribute("Tag"));
 
         XmlHelper.EditNodeToTree(Node("edited", "c2"));
-        Assert.Equal("edited", Saved("BLRoot/G1/T1").GetAttribute("Text"));
-        Assert.Equal("c2", Saved("BLRoot/G1/T1").GetAttribute("Comment"));
+        Assert.Equal("edited", _startup.Saved("BLRoot/G1/T1").GetAttribute("Text"));
+        Assert.Equal("c2", _startup.Saved("BLRoot/G1/T1").GetAttribute("Comment"));
 
         Assert.True(XmlHelper.DelNodeToTree(Node("", "")));
-        Assert.Null(Saved("BLRoot/G1/T1"));
+        Assert.Null(_startup.Saved("BLRoot/G1/T1"));
         Assert.False(XmlHelper.DelNodeToTree(Node("", "")));
     }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -48,6 +49,14 @@ namespace Tests.Support
                 Directory.CreateDirectory(path);
             }
             return path;
+        }
+
+        /// <summary>The element at xpath in the folder's Tree.xml as it is saved now, or null.</summary>
+        public XmlElement Saved(string xpath)
+        {
+            var doc = new XmlDocument();
+            doc.Load(Path.Combine(Root, "Tree.xml"));
+            return (XmlElement)doc.SelectSingleNode(xpath);
         }
 
         /// <summary>Removes this path on Dispose, even where the code under test made it.</summary>
