@@ -41,8 +41,9 @@ namespace SyteVik.Graph
         public bool NeedGetIn(Entity pEnt)
         {
             double withDis;
-            if (pEnt.Range.IsEmpty) return true;
-            withDis = (pEnt.Range.TopRight() - pEnt.Range.BottomLeft()).Length;
+            ARect range = pEnt.Range;
+            if (range.IsEmpty) return true;
+            withDis = (range.TopRight() - range.BottomLeft()).Length;
             // Entities larger than DropDis, default 2 units, are always taken.
             if (withDis > DropDis) return true;
             var name = pEnt.GetType().Name;
