@@ -3,6 +3,7 @@ using System.IO;
 using SyteVik.AzModel;
 using SyteVik.Data;
 using SyteVik.Graph;
+using Tests.Support;
 using Xunit;
 
 public class AzModelTests
@@ -214,19 +215,6 @@ public class AzModelTests
     private static double[] P(Point3D p)
     {
         return new[] { p.X, p.Y, p.Z };
-    }
-
-    private sealed class Near : System.Collections.Generic.IEqualityComparer<double>
-    {
-        public bool Equals(double a, double b)
-        {
-            return Math.Abs(a - b) < 1e-9;
-        }
-
-        public int GetHashCode(double d)
-        {
-            return 0;
-        }
     }
 
     [Fact]

@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 using SyteVik.Base;
 using SyteVik.Data;
 using SyteVik.Graph;
+using Tests.Support;
 using Xunit;
 
 public class GraphTests
@@ -201,20 +202,7 @@ public class GraphTests
     private static void AssertRect(ARect expected, ARect actual)
     {
         Assert.Equal(new[] { expected.X1, expected.Y1, expected.X2, expected.Y2 }, new[] { actual.X1, actual.Y1, actual.X2, actual.Y2 },
-            new DoubleTolerance());
-    }
-
-    private sealed class DoubleTolerance : System.Collections.Generic.IEqualityComparer<double>
-    {
-        public bool Equals(double a, double b)
-        {
-            return Math.Abs(a - b) < 1e-9;
-        }
-
-        public int GetHashCode(double d)
-        {
-            return 0;
-        }
+            new Near());
     }
 
     [Fact]
