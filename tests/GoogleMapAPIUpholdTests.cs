@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
@@ -149,6 +150,61 @@ public class GoogleMapAPIUpholdTests : IDisposable
     }
 
     [Fact]
+    public void NoneBindAddsAnEntryWithNoPageUnderTheGroupAndNoFile()
+    {
+        string[] before = Directory.GetFiles(_startup.Root, "*", SearchOption.AllDirectories);
+        Select("Basic samples");
+        string[] shown = null;
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                var detail = form as GAEditDetail;
+                if (detail == null || !detail.Modal) continue;
+                timer.Stop();
+                shown = new[] { detail.Text, Get<TextBox>(detail, "txtSourceURL").Text, Get<TextBox>(detail, "txtGAURL").Text, Get<TextBox>(detail, "txtSourceURL").ReadOnly.ToString() };
+                Get<TextBox>(detail, "txtName").Text = "Links";
+                Get<TextBox>(detail, "txtText").Text = "Useful links";
+                Save(detail);
+                break;
+            }
+        };
+        timer.Start();
+        Get<ToolStripMenuItem>("itemNoneBind").PerformClick();
+        timer.Dispose();
+        Assert.Equal(new[] { "维护->添加", "none", "none", "True" }, shown);
+        XmlElement added = _startup.Saved("GARoot/Basic/Links");
+        Assert.Equal(new[] { "Useful links", "3", "Basic", "none", "none", "none" },
+            new[] { "Text", "Deep", "Parent", "SourceURL", "GAURL", "Extention" }.Select(added.GetAttribute));
+        Assert.Equal(before, Directory.GetFiles(_startup.Root, "*", SearchOption.AllDirectories));
+        Assert.Equal(Color.Blue, Node("Useful links").ForeColor);
+    }
+
+    [Fact]
+    public void AnEntryWithNoPageKeepsThePanesEditsItsTextOnlyAndDeletes()
+    {
+        _startup.Write("Tree.xml", Tree.Replace("</Basic>", "<Links Text=\"Links\" Deep=\"3\" Parent=\"Basic\" SourceURL=\"none\" GAURL=\"none\" Extention=\"none\" /></Basic>"));
+        _form.CreateTreeView();
+        string[] before = Directory.GetFiles(_startup.Root, "*", SearchOption.AllDirectories);
+        Select("Hello map");
+        Select("Links");
+        Assert.Equal("Hello notes", Get<RichTextBox>("richGA").Text);
+        using (GAEditDetail detail = Fill(Node("Links"), DetailStatus.Edit, null, "Useful links", "<html>x</html>", "x notes"))
+        {
+            Assert.True(Get<TextBox>(detail, "txtExtention").ReadOnly);
+            Assert.Empty(Save(detail));
+        }
+        Assert.Equal("Useful links", _startup.Saved("GARoot/Basic/Links").GetAttribute("Text"));
+        Assert.Equal("none", _startup.Saved("GARoot/Basic/Links").GetAttribute("SourceURL"));
+        Assert.Equal(before, Directory.GetFiles(_startup.Root, "*", SearchOption.AllDirectories));
+        Select("Useful links");
+        Assert.Equal(new[] { "将删除Useful links节点,你确定吗？" }, Menu("itemDel", "OK"));
+        Assert.Null(_startup.Saved("GARoot/Basic/Links"));
+        Assert.NotNull(_startup.Saved("GARoot/Basic/Hello"));
+    }
+
+    [Fact]
     public void EditChangesTheEntryAndItsFilesAndMovesTheOldFilesToBackup()
     {
         Select("Hello map");
@@ -230,10 +286,12 @@ public class GoogleMapAPIUpholdTests : IDisposable
     {
         typeof(Form1).GetField("_CurrentNode", Inst).SetValue(_form, null);
         Assert.Equal(new[] { "请选择父节点" }, Menu("itemAdd"));
+        Assert.Equal(new[] { "请选择父节点" }, Menu("itemNoneBind"));
         Assert.Equal(new[] { "请选择节点" }, Menu("itemEdit"));
         Assert.Equal(new[] { "请选择节点" }, Menu("itemDel"));
         Select("Hello map");
         Assert.Equal(new[] { "当前只支持Deep=2的节点做为父节点" }, Menu("itemAdd"));
+        Assert.Equal(new[] { "当前只支持Deep=2的节点做为父节点" }, Menu("itemNoneBind"));
         Select("Basic samples");
         Assert.Equal(new[] { "当前只支持Deep=3的节点编辑" }, Menu("itemEdit"));
         Assert.Equal(new[] { "当前只支持Deep=3的节点编辑" }, Menu("itemDel"));

@@ -82,7 +82,8 @@ namespace GoogleMapAPIUphold
                     return;
                 }
                 
-                GAEditDetail DetailWindow = new GAEditDetail(this._CurrentNode, this.Location,DetailStatus.New);
+                // 不绑定代码节点 adds the same way, with no page.
+                GAEditDetail DetailWindow = new GAEditDetail(this._CurrentNode, this.Location,DetailStatus.New, sender == itemNoneBind);
                 DetailWindow.ShowDialog();
             }
         }
@@ -187,7 +188,7 @@ namespace GoogleMapAPIUphold
 
         private void itemNoneBind_Click(object sender, EventArgs e)
         {
-            
+            itemAdd_Click(sender, e);
         }
 
         #endregion

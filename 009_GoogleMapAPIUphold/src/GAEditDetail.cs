@@ -10,7 +10,7 @@ namespace GoogleMapAPIUphold
 {
     /// <summary>
     /// 节点明细窗口:在Deep=2的节点下添加(DetailStatus.New),或编辑Deep=3的节点(DetailStatus.Edit),
-    /// 连同其页面源码(Source\)和GA分析(GA\)文件
+    /// 连同其页面源码(Source\)和GA分析(GA\)文件;页面名为"none"的节点不绑定页面,没有文件
     /// </summary>
     public partial class GAEditDetail : Form
     {
@@ -26,7 +26,7 @@ namespace GoogleMapAPIUphold
         private TreeAttribute _Attribute;
         private DetailStatus _Status;
 
-        public GAEditDetail(TreeNode node, Point ownerLocation, DetailStatus status)
+        public GAEditDetail(TreeNode node, Point ownerLocation, DetailStatus status, bool noPage = false)
         {
             InitializeComponent();
             _Status = status;
@@ -37,6 +37,7 @@ namespace GoogleMapAPIUphold
                 _Attribute.Parent = att.Name;
                 _Attribute.Deep = att.Deep + 1;
                 this.Text = "维护->添加";
+                if (noPage) BindNone();
                 return;
             }
             // 编辑时按Parent/Name定位节点和文件,故名称和文件名不可改
@@ -49,9 +50,24 @@ namespace GoogleMapAPIUphold
             txtGAURL.ReadOnly = true;
             txtText.Text = att.Text;
             txtExtention.Text = att.Extention;
+            this.Text = "维护->编辑";
+            if (att.SouceURL == "none")
+            {
+                BindNone();
+                return;
+            }
             richSource.Text = IOAccess.GetWordText(SourcePath(att.SouceURL));
             richGA.Text = IOAccess.GetWordText(GAPath(att.GAURL));
-            this.Text = "维护->编辑";
+        }
+
+        /// <summary>
+        /// 不绑定页面:源码、GA文件和扩展名均为"none",只填名称和显示名称
+        /// </summary>
+        private void BindNone()
+        {
+            txtSourceURL.Text = txtGAURL.Text = txtExtention.Text = "none";
+            txtSourceURL.ReadOnly = txtGAURL.ReadOnly = txtExtention.ReadOnly = true;
+            richSource.ReadOnly = richGA.ReadOnly = true;
         }
 
         private static string SourcePath(string url)
@@ -119,10 +135,11 @@ namespace GoogleMapAPIUphold
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            bool hasPage = (att.SouceURL != "none");
             if (_Status == DetailStatus.New)
             {
-                if (!IOAccess.CreatFile(SourcePath(att.SouceURL), richSource.Text)) return;
-                if (!IOAccess.CreatFile(GAPath(att.GAURL), richGA.Text))
+                if (hasPage && !IOAccess.CreatFile(SourcePath(att.SouceURL), richSource.Text)) return;
+                if (hasPage && !IOAccess.CreatFile(GAPath(att.GAURL), richGA.Text))
                 {
                     IOAccess.DelFile(SourcePath(att.SouceURL));
                     return;
@@ -133,8 +150,11 @@ namespace GoogleMapAPIUphold
             {
                 // 原文件移入Source\Backup和GA\Backup
                 XMLAccess.EditNodeToTree(att);
-                IOAccess.EditFile(SourcePath(att.SouceURL), richSource.Text, true, FolderState.Source);
-                IOAccess.EditFile(GAPath(att.GAURL), richGA.Text, true, FolderState.GA);
+                if (hasPage)
+                {
+                    IOAccess.EditFile(SourcePath(att.SouceURL), richSource.Text, true, FolderState.Source);
+                    IOAccess.EditFile(GAPath(att.GAURL), richGA.Text, true, FolderState.GA);
+                }
             }
             Form1.Instance().CreateTreeView();
             this.DialogResult = DialogResult.OK;
