@@ -201,4 +201,18 @@ public unsafe class Proxy016Tests
         new IStructuralSectionsServerNativeWrapper().Dispose();
         Assert.Throws<InvalidOperationException>(() => { new SteelConnectionsServiceDataProxy().getNativeObjectAsSteelConnectionsServiceData(); });
     }
+
+    [Fact]
+    public void ABorrowedProxyRefusesItsFreedObjectAfterANewBlockOfTheSameSizeIsMade()
+    {
+        var data = (Proxy016::StructuralSectionsServiceData*)Module1.gbz(40UL);
+        StructuralSectionsServiceDataProxy proxy = null;
+        Module1.gbf(data, ref proxy);
+        Module1.gca(data);
+        void* successor = Module1.gbz(40UL);
+
+        Assert.Throws<InvalidOperationException>(() => { proxy.getNativeObjectAsStructuralSectionsServiceData(); });
+        proxy.Dispose();
+        Module1.gca(successor);
+    }
 }

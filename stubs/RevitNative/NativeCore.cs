@@ -2,7 +2,8 @@
 // native types several proxy folders share, the core's heap, the destructors of its objects, the
 // running application with its discarded-objects hospice, and the weak links to native objects.
 // Blocks come from Marshal.AllocHGlobal; the live ones are tracked, so a double free or a leak
-// shows. Destructors only count. No host application runs unless a caller starts one.
+// shows, and freeing a block clears the links to it. Destructors only count. No host application
+// runs unless a caller starts one.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -29,6 +30,7 @@ internal struct ProjPt { }
 internal static unsafe class NativeCore
 {
     private static readonly HashSet<IntPtr> s_live = new HashSet<IntPtr>();
+    private static readonly HashSet<IntPtr> s_links = new HashSet<IntPtr>();
 
     /// <summary>Objects handed to the hospice, which the host deletes later.</summary>
     internal static readonly List<IntPtr> Discarded = new List<IntPtr>();
@@ -54,6 +56,13 @@ internal static unsafe class NativeCore
         {
             if (!s_live.Remove((IntPtr)p))
                 throw new InvalidOperationException("Freeing a block that is not live: 0x" + ((long)p).ToString("x"));
+            // The address may be handed out again: links to the block must not resolve to the next one.
+            s_links.Remove((IntPtr)p);
+            foreach (IntPtr link in s_links)
+            {
+                if (*(void**)link == p)
+                    *(void**)link = null;
+            }
         }
         Marshal.FreeHGlobal((IntPtr)p);
     }
@@ -103,6 +112,7 @@ internal static unsafe class NativeCore
     internal static void Link(ProxyLink* link, void* target)
     {
         *(void**)link = target;
+        lock (s_live) s_links.Add((IntPtr)link);
     }
 
     /// <summary>The linked object, or null once it has been freed.</summary>
