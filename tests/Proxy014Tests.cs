@@ -5,6 +5,7 @@ using Proxy014::Autodesk.Revit;
 using Proxy014::Autodesk.Revit.Proxy.DB;
 using Proxy014::Autodesk.Revit.Proxy.DB.Structure;
 using Proxy014::Autodesk.Revit.Proxy.Exceptions;
+using Tests.Support;
 using Xunit;
 using CriticalBlock = Proxy014::DiscardedObjectsHospice.CriticalBlock;
 using CriticalSection = Proxy014::_RTL_CRITICAL_SECTION;
@@ -219,5 +220,22 @@ public unsafe class Proxy014Tests
         Assert.Equal(blocks, NativeCore.LiveBlocks);
         NativeCore.Free(target);
         NativeCore.Free(other);
+    }
+
+    [Fact]
+    public void ADroppedOwnedProxyLeavesItsObjectAloneWithNoApplicationAndTheDataNotLoaded()
+    {
+        var host = (Proxy014::RebarHostData*)NativeCore.New(32);
+        NativeCore.DataLoaded = false;
+        try
+        {
+            Assert.True(Dropped.Finalized(() => new RebarHostDataProxy(host, true)));
+        }
+        finally
+        {
+            NativeCore.DataLoaded = true;
+        }
+        Assert.True(NativeCore.IsLive(host));
+        NativeCore.Free(host);
     }
 }

@@ -1,9 +1,10 @@
 // Stand-in for Revit's native core under the proxy assemblies (linked into each of them): the
 // native types several proxy folders share, the core's heap, the destructors of its objects, the
-// running application with its discarded-objects hospice, and the weak links to native objects.
-// Blocks come from Marshal.AllocHGlobal; the live ones are tracked, so a double free or a leak
-// shows, and freeing a block clears the links to it. Destructors only count. No host application
-// runs unless a caller starts one.
+// running application with its discarded-objects hospice, whether the core's data is loaded, and
+// the weak links to native objects. Blocks come from Marshal.AllocHGlobal; the live ones are
+// tracked, so a double free or a leak shows, and freeing a block clears the links to it.
+// Destructors only count. No host application runs unless a caller starts one; the data is loaded
+// unless a caller says otherwise.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -40,6 +41,9 @@ internal static unsafe class NativeCore
 
     /// <summary>The running host application; null while none runs.</summary>
     internal static RevitApplication* Application;
+
+    /// <summary>Whether the core's data is loaded; with no application, finalizers delete owned objects only then.</summary>
+    internal static bool DataLoaded = true;
 
     internal static void* New(ulong size)
     {

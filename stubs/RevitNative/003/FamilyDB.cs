@@ -32,8 +32,8 @@ internal partial class Module1
     internal static unsafe DiscardedObjectsHospice* GetDiscardedObjectsHospice(RevitApplication* application) { return NativeCore.Hospice(application); }
     internal static unsafe void DiscardColumnAttachment(DiscardedObjectsHospice* hospice, ColumnAttachment* p) { NativeCore.Discard(hospice, p); }
     internal static unsafe void DiscardFamilyPointLocation(DiscardedObjectsHospice* hospice, FamilyPointLocation* p) { NativeCore.Discard(hospice, p); }
-    /// <summary>The core's data is loaded, so an object that no application takes is deleted.</summary>
-    internal static bool GetDefaultLoadFlag() { return true; }
+    /// <summary>Whether the core's data is loaded: only then is an object that no application takes deleted.</summary>
+    internal static bool GetDefaultLoadFlag() { return NativeCore.DataLoaded; }
 
     internal static unsafe NativeString* GetPointPlacementName(FamilyPointPlacementReference* reference) { return (NativeString*)reference; }
     internal static unsafe char* GetStringBuffer(NativeString* s) { return (char*)s; }

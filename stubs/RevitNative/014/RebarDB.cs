@@ -68,7 +68,7 @@ internal partial class Module1
     internal static unsafe RevitApplication* getRevitInstance() { return NativeCore.Application; }
     internal static unsafe DiscardedObjectsHospice* get_ProxyDataCache(RevitApplication* application) { return NativeCore.Hospice(application); }
     internal static unsafe void clearCSharpDataWithoutManagedDeleteByRAO(DiscardedObjectsHospice* cache, void* p) { NativeCore.Discard(cache, p); }
-    internal static bool existGlobalInternalData() { return true; }
+    internal static bool existGlobalInternalData() { return NativeCore.DataLoaded; }
 
     // Weak pointers: a count of 1 frees one.
     internal static unsafe void deallocate_NativeTargetA(NativeTargetA* p, uint count) { NativeCore.Free(p); }

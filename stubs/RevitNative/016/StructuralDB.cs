@@ -88,7 +88,7 @@ internal partial class Module1
     // The running application, its hospice, and whether an object no application takes is deleted.
     internal static unsafe RevitApplication* iqp() { return NativeCore.Application; }
     internal static unsafe DiscardedObjectsHospice* hsd(RevitApplication* application) { return NativeCore.Hospice(application); }
-    internal static bool iqo() { return true; }
+    internal static bool iqo() { return NativeCore.DataLoaded; }
     internal static unsafe void grs(DiscardedObjectsHospice* hospice, LoadComponent* p) { NativeCore.Discard(hospice, p); }
     internal static unsafe void gsa(DiscardedObjectsHospice* hospice, ModifyConnectionParametersServiceData* p) { NativeCore.Discard(hospice, p); }
     internal static unsafe void gsc(DiscardedObjectsHospice* hospice, SteelConnectionsServiceData* p) { NativeCore.Discard(hospice, p); }
