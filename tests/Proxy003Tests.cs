@@ -6,6 +6,7 @@ using Proxy003::Autodesk.Revit.Proxy.DB;
 using Proxy003::Autodesk.Revit.Proxy.DB.Electrical;
 using Proxy003::Autodesk.Revit.Proxy.DB.Structure;
 using Proxy003::Autodesk.Revit.Proxy.Exceptions;
+using Tests.Support;
 using Xunit;
 using NativeCore = Proxy003::NativeCore;
 
@@ -17,6 +18,17 @@ public unsafe class Proxy003Tests
     private static FaceProxy Face(bool withReference)
     {
         return new FaceProxy { Reference = withReference ? new ReferenceProxy() : null };
+    }
+
+    /// <summary>
+    /// A point location proxy that owns its object (nothing in 003 makes one).
+    /// </summary>
+    private sealed class OwnedPointLocation : FamilyPointLocationProxy
+    {
+        internal OwnedPointLocation(void* location)
+        {
+            m_pOwnedObject = (Proxy003::FamilyPointLocation*)location;
+        }
     }
 
     [Fact]
@@ -124,5 +136,28 @@ public unsafe class Proxy003Tests
         Assert.True(NativeCore.IsLive(symbol));
         NativeCore.Free(borrowed);
         NativeCore.Free(symbol);
+    }
+
+    [Fact]
+    public void ADroppedOwnedProxyIsDeletedByItsFinalizerOrHandedToTheRunningApplication()
+    {
+        void* deleted = NativeCore.New(120);
+        void* kept = NativeCore.New(120);
+        Assert.True(Dropped.Finalized(() => new OwnedPointLocation(deleted)));
+        Assert.False(NativeCore.IsLive(deleted));
+
+        NativeCore.Application = (Proxy003::RevitApplication*)NativeCore.New(8);
+        try
+        {
+            Assert.True(Dropped.Finalized(() => new OwnedPointLocation(kept)));
+        }
+        finally
+        {
+            NativeCore.Free(NativeCore.Application);
+            NativeCore.Application = null;
+        }
+        Assert.Contains((IntPtr)kept, NativeCore.Discarded);
+        Assert.True(NativeCore.IsLive(kept));
+        NativeCore.Free(kept);
     }
 }

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.Proxy.DB
 {
     /// <summary>
     /// Base of the proxies: holds one native object, owned or borrowed. Releasing deletes an owned
-    /// object and forgets a borrowed one.
+    /// object and forgets a borrowed one; the finalizer releases a proxy that was never disposed.
     /// </summary>
     class APIObjectProxy : IDisposable
     {
@@ -18,6 +18,8 @@ namespace Autodesk.Revit.Proxy.DB
             m_pNativeObject = @object;
             m_owned = owned;
         }
+
+        ~APIObjectProxy() { Dispose(false); }
 
         public virtual unsafe void ReleaseUnmanagedResources()
         {
