@@ -138,11 +138,14 @@ namespace GoogleMapAPIUphold
             bool hasPage = (att.SouceURL != "none");
             if (_Status == DetailStatus.New)
             {
-                if (hasPage && !IOAccess.CreatFile(SourcePath(att.SouceURL), richSource.Text)) return;
-                if (hasPage && !IOAccess.CreatFile(GAPath(att.GAURL), richGA.Text))
+                if (hasPage)
                 {
-                    IOAccess.DelFile(SourcePath(att.SouceURL));
-                    return;
+                    if (!IOAccess.CreatFile(SourcePath(att.SouceURL), richSource.Text)) return;
+                    if (!IOAccess.CreatFile(GAPath(att.GAURL), richGA.Text))
+                    {
+                        IOAccess.DelFile(SourcePath(att.SouceURL));
+                        return;
+                    }
                 }
                 XMLAccess.WriteNodeToTree(att);
             }
