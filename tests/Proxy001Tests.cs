@@ -7,6 +7,7 @@ using Proxy001::Autodesk.Revit.Proxy.DB.Fabrication;
 using Proxy001::Autodesk.Revit.Proxy.DB.Mechanical;
 using Proxy001::Autodesk.Revit.Proxy.DB.Plumbing;
 using Proxy001::Autodesk.Revit.Proxy.Exceptions;
+using Tests.Support;
 using Xunit;
 using Module1 = Proxy001::Module1;
 using NativeCore = Proxy001::NativeCore;
@@ -172,5 +173,49 @@ public unsafe class Proxy001Tests
         var point = stackalloc double[3];
         point[2] = -1.5;
         Assert.Equal(-1.5, Module1.GetProjPtCoordinates((Proxy001::ProjPt*)point)[2]);
+    }
+
+    [Fact]
+    public void ADroppedOwnedProxyIsDeletedHandedToTheRunningApplicationOrLeftAloneWithTheDataNotLoaded()
+    {
+        void* deleted = NativeCore.New(56);
+        void* kept = NativeCore.New(56);
+        void* left = NativeCore.New(56);
+        Assert.True(Dropped.Finalized(() => ReloadInfo(deleted)));
+        Assert.False(NativeCore.IsLive(deleted));
+
+        NativeCore.Application = (Proxy001::RevitApplication*)NativeCore.New(8);
+        try
+        {
+            Assert.True(Dropped.Finalized(() => ReloadInfo(kept)));
+        }
+        finally
+        {
+            NativeCore.Free(NativeCore.Application);
+            NativeCore.Application = null;
+        }
+        Assert.Contains((IntPtr)kept, NativeCore.Discarded);
+
+        NativeCore.DataLoaded = false;
+        try
+        {
+            Assert.True(Dropped.Finalized(() => ReloadInfo(left)));
+        }
+        finally
+        {
+            NativeCore.DataLoaded = true;
+        }
+        Assert.True(NativeCore.IsLive(kept));
+        Assert.True(NativeCore.IsLive(left));
+        NativeCore.Free(kept);
+        NativeCore.Free(left);
+    }
+
+    private static ConfigurationReloadInfoProxy ReloadInfo(void* info)
+    {
+        long slot = (long)info;
+        ConfigurationReloadInfoProxy reload = null;
+        Module1.ConfigurationReloadInfoToManaged((Proxy001::ConfigurationReloadInfoHandle*)&slot, ref reload);
+        return reload;
     }
 }

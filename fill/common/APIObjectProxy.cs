@@ -5,7 +5,9 @@ namespace Autodesk.Revit.Proxy.DB
 {
     /// <summary>
     /// Base of the proxies: holds one native object, owned or borrowed. Releasing deletes an owned
-    /// object and forgets a borrowed one; the finalizer releases a proxy that was never disposed.
+    /// object and forgets a borrowed one. The finalizer, as the first commit's proxies do, hands an
+    /// owned object to the running application's hospice, deletes it while the core's data is loaded,
+    /// and otherwise leaves it alone.
     /// </summary>
     class APIObjectProxy : IDisposable
     {
@@ -30,8 +32,14 @@ namespace Autodesk.Revit.Proxy.DB
             m_pNativeObject = null;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            if (!disposing && m_owned && null != m_pNativeObject && (null != NativeCore.Application || !NativeCore.DataLoaded))
+            {
+                if (null != NativeCore.Application)
+                    NativeCore.Discard(NativeCore.Hospice(NativeCore.Application), m_pNativeObject);
+                m_pNativeObject = null;
+            }
             ReleaseUnmanagedResources();
         }
 
