@@ -236,14 +236,18 @@ namespace AnalysisEngine
 
             resource += "\t\t<delete id=\"Delete" + _ProjectInfoP.ClassName + "\" parameterClass=\"" + _ProjectInfoP.ClassName + "\">\n";
             resource += "\t\t\tDELETE FROM [" + _ProjectInfoP.ClassName + "]\n";
+            bool hasPrimeKey = false;
             foreach (ModelSvr.DBInfo dbinfo in _DBInfoListP)
             {
                 if (dbinfo.PrimeKey)
                 {
                     resource += "\t\t\tWHERE ([" + dbinfo.Param + "] = #" + dbinfo.Param + "#)\n";
+                    hasPrimeKey = true;
                     break;
                 }
             }
+            if (!hasPrimeKey)
+                resource += "\t\t\tWHERE (1 = 0)\n";
             resource += "\t\t</delete>\n\n";
 
             resource += "\t\t<update id=\"Update" + _ProjectInfoP.ClassName + "\" parameterMap=\"Update" + _ProjectInfoP.ClassName + "Params\">\n";
@@ -262,6 +266,8 @@ namespace AnalysisEngine
                     break;
                 }
             }
+            if (!hasPrimeKey)
+                resource += "\t\t\tWHERE 1 = 0;\n";
             resource += "\t\t</update>\n\n";
 
             resource += "\t</statements>\n\n";
