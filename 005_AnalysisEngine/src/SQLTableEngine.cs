@@ -102,11 +102,11 @@ namespace AnalysisEngine
 					case "long":
 						if (dbinfo.PrimeKey)
 						{
-							resource += "\t[" + dbinfo.Param + "] [int] PRIMARY KEY,\n";
+							resource += "\t[" + dbinfo.Param + "] [bigint] PRIMARY KEY,\n";
 						}
 						else
 						{
-							resource += "\t[" + dbinfo.Param + "] [int] ,\n";
+							resource += "\t[" + dbinfo.Param + "] [bigint] ,\n";
 						}
 						break;
 					case "short":
