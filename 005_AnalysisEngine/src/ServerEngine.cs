@@ -302,21 +302,9 @@ namespace AnalysisEngine
 
             codeStr += "        public string GetGuid()\n";
             codeStr += "        {\n";
-            codeStr += "            string str = string.Empty;\n";
-            // For 2024-01-05 03:07:09 with digit 4 the result is "202415379" + "4"; other dates
-            // can concatenate to the same digits, so keys are not guaranteed unique.
-            codeStr += "            str += DateTime.Now.Year.ToString();\n";
-            codeStr += "            str += DateTime.Now.Month.ToString();\n";
-            codeStr += "            str += DateTime.Now.Day.ToString();\n";
-            codeStr += "            str += DateTime.Now.Hour.ToString();\n";
-            codeStr += "            str += DateTime.Now.Minute.ToString();\n";
-            codeStr += "            str += DateTime.Now.Second.ToString();\n";
-            codeStr += "            //增加随机数\n";
-            // A new Random per call is seeded from the clock, so calls close together tend to draw
-            // the same digit.
-            codeStr += "            Random rad = new Random();\n";
-            codeStr += "            str += rad.Next(9);\n";
-            codeStr += "            return str;\n";
+            // A Guid per call keeps the keys unique; its "N" form has 32 characters, so it fits a
+            // key column as narrow as 32.
+            codeStr += "            return Guid.NewGuid().ToString(\"N\");\n";
             codeStr += "        }\n";
 
             codeStr += "\n\n";
