@@ -54,7 +54,7 @@ namespace GoogleMapAPIUphold
             // The GA notes are only read when a source page exists, because the earlier return
             // skips this step.
             flag = (att.GAURL != "none");
-            if (!flag) return;
+            if (!flag) { richGA.Clear(); return; }
 
             richGA.Text = IOAccess.GetWordText(Application.StartupPath + "\\GA\\" + att.GAURL);
         }
