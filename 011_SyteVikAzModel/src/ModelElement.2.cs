@@ -89,6 +89,8 @@ namespace SyteVik.AzModel
             {
                 _StartHi=el._StartHi;
                 _EndHi=el._EndHi;
+                _ConnectPdx = el._ConnectPdx;
+                _IsDj = el._IsDj;
             }
         }
         /// <summary>
@@ -187,7 +189,7 @@ namespace SyteVik.AzModel
             double R = 0;
             bz = TrnasBzTextGg(bz);
             int P = bz.IndexOf('*');
-            if (P > -1)
+            if (P > -1 && P + 1 < bz.Length)
             {
                 // Everything after the first '*' is parsed as the height.
                 R = Convert.ToDouble(bz.Substring(P + 1, bz.Length - P - 1));
