@@ -264,8 +264,8 @@ namespace SyteVik.GjModel
             _DjLx = null;
             _Djzl = 0;
             _ParID = null;
-            // An empty array here lets AssignFrom clone Pars from a cleared record without a null
-            // check.
+            // An empty array here gives a cleared record a zero-length Pars for AssignFrom to
+            // clone.
             _Pars = new string[] { };
             _Mglx = 0;
             _Mgcs = null;
@@ -373,7 +373,7 @@ namespace SyteVik.GjModel
                 // Pars is cloned so the two records do not share one array. Changing an element in
                 // the copy must not alter the source. The other fields are strings and value
                 // types, which are copied by value or are immutable.
-                _Pars = (string[])gjRec._Pars.Clone();
+                _Pars = gjRec._Pars == null ? null : (string[])gjRec._Pars.Clone();
                 _Mglx = gjRec._Mglx;
                 _Mgcs = gjRec._Mgcs;
                 _FLMC = gjRec._FLMC;
