@@ -639,8 +639,8 @@ namespace SyteVik.GjModel
                 _TypeID = v._TypeID;
                 // Paras is cloned so the copy does not share its array with the source; a later
                 // element write on one record would otherwise show up in the other. This line
-                // needs v._Paras to be non-null.
-                _Paras = (string[])v._Paras.Clone();
+                // copies a null Paras as null.
+                _Paras = v._Paras == null ? null : (string[])v._Paras.Clone();
             }
         }
         public override void SaveToStream(Stream stream)
