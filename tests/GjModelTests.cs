@@ -42,7 +42,7 @@ public class GjModelTests
         }
     }
 
-    private static readonly FloorInfo Floor = new FloorInfo { CenterGap = 3.0, BaseGap = 6.0 };
+    private static readonly FloorInfo Floor = new FloorInfo { CenterGap = 3000, BaseGap = 6000 };
 
     [Fact]
     public void BothLibrariesRegisterTheirTypesInOneProcess()

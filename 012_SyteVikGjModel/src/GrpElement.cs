@@ -518,8 +518,7 @@ namespace SyteVik.GjModel
         public double CalcHeight(String expr, FloorInfo info)
         {
             // The expression value is multiplied by 1000, e.g. "3.2" gives 3200; floor variables
-            // substituted in are not scaled separately, so they are multiplied along with the
-            // rest.
+            // are substituted in metres, so they come back in mm along with the rest.
             return CalcValue(expr, info, 1000);  //高度转成mm
         }
 
@@ -584,17 +583,17 @@ namespace SyteVik.GjModel
             {
                 if (name == GrpElement.FloorTopHeightStr)
                 {
-                    // Floor top is floor height plus floor bottom, e.g. a floor height of 3000
-                    // over a bottom of 6000 gives 9000.
-                    ret = Convert.ToString(GetFloorHeight(info) + GetFloorBottomHeight(info));
+                    // Floor top is floor height plus floor bottom, in metres, e.g. a floor height
+                    // of 3000 over a bottom of 6000 gives 9.
+                    ret = Convert.ToString((GetFloorHeight(info) + GetFloorBottomHeight(info)) / 1000);
                 }
                 else if (name == GrpElement.FloorBottomHeightStr)
                 {
-                    ret = Convert.ToString(GetFloorBottomHeight(info));
+                    ret = Convert.ToString(GetFloorBottomHeight(info) / 1000);
                 }
                 else if (name == GrpElement.FloorHeightStr)
                 {
-                    ret = Convert.ToString(GetFloorHeight(info)); ;
+                    ret = Convert.ToString(GetFloorHeight(info) / 1000); ;
                 }
             }
             double v;
