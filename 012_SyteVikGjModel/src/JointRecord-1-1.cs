@@ -748,7 +748,7 @@ namespace SyteVik.GjModel
                   // The parameter array is cloned so that the two records do not share one array.
                   // Writing into Pars on one record leaves the other unchanged. Clear leaves an
                   // empty array here rather than null.
-                  _Pars = (double[])rec._Pars.Clone();
+                  _Pars = rec._Pars == null ? null : (double[])rec._Pars.Clone();
                   _SlotDefinition = rec._SlotDefinition;
                   _SideCodeAdjustment = rec._SideCodeAdjustment;
                   _SideDefinition = rec._SideDefinition;
