@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using SyteVik.Data;
 using System.IO;
+using System.Globalization;
 
 namespace SyteVik.Graph
 {
@@ -110,7 +111,7 @@ namespace SyteVik.Graph
         }
         public override string ToString()
         {
-            return string.Format("{0},{1},{2},{3}", X1, Y1, X2, Y2);
+            return string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3}", X1, Y1, X2, Y2);
         }
         public static ARect FromStr(string s)
         {
@@ -118,10 +119,10 @@ namespace SyteVik.Graph
             // Needs exactly four comma-separated numbers in the order X1,Y1,X2,Y2, the same order
             // ToString writes.
             if (items.Length != 4) throw new Exception("ARect格式错误");
-            double x1 = Convert.ToDouble(items[0]);
-            double y1 = Convert.ToDouble(items[1]);
-            double x2 = Convert.ToDouble(items[2]);
-            double y2 = Convert.ToDouble(items[3]);
+            double x1 = Convert.ToDouble(items[0], CultureInfo.InvariantCulture);
+            double y1 = Convert.ToDouble(items[1], CultureInfo.InvariantCulture);
+            double x2 = Convert.ToDouble(items[2], CultureInfo.InvariantCulture);
+            double y2 = Convert.ToDouble(items[3], CultureInfo.InvariantCulture);
             return new ARect(x1, y1, x2, y2);
         }
         #region 序列化
