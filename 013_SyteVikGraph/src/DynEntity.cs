@@ -28,7 +28,8 @@ namespace SyteVik.Graph
         public override void Clear()
         {
             base.Clear();
-            _InnerEntity.Clear();
+            if (_InnerEntity != null)
+                _InnerEntity.Clear();
         }
 
         /// <summary>
@@ -51,8 +52,8 @@ namespace SyteVik.Graph
             DynEntity dynEntity = sou as DynEntity;
             if (dynEntity != null)
             {
-                // A null inner entity on the source stays null here, so later Clear calls on this
-                // object would throw.
+                // A null inner entity on the source stays null here; Clear skips a null inner
+                // entity.
                 if (dynEntity._InnerEntity == null) 
                     this._InnerEntity = null;
                 else
