@@ -104,12 +104,12 @@ namespace SyteVik.Graph
             Layout sou1 = sou as Layout;
             if (sou1 != null)
             {
-                _Block = sou1._Block;
-                _Viewports = sou1._Viewports;
+                _Block.AssignFrom(sou1._Block);
+                _Viewports.AssignFrom(sou1._Viewports);
                 _OrderTab = sou1._OrderTab;
                 _LayoutName = sou1._LayoutName;
                 // Entities are copied into this layout's existing collection. Block and Viewports
-                // are assigned from the source directly.
+                // are likewise copied into this layout's own instances.
                 _Entities.AssignFrom(sou1._Entities);
             }
         }
