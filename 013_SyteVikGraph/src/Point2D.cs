@@ -188,15 +188,15 @@ namespace SyteVik.Graph
         public override string ToString()
         {
             // FromStr reads this "x,y" form back, so the two methods have to stay in step.
-            return string.Format("{0},{1}", X, Y);
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", X, Y);
         }
         public static Point2D FromStr(string s)
         {
             string[] items = s.Split(',');
             // Anything other than exactly one comma is refused, including an empty string.
             if (items.Length != 2) throw new Exception("Point2D格式错误");
-            double x = Convert.ToDouble(items[0]);
-            double y = Convert.ToDouble(items[1]);
+            double x = Convert.ToDouble(items[0], System.Globalization.CultureInfo.InvariantCulture);
+            double y = Convert.ToDouble(items[1], System.Globalization.CultureInfo.InvariantCulture);
             return new Point2D(x, y);
         }
 #region 序列化
