@@ -184,10 +184,10 @@ namespace SyteVik.AzModel
             double H = 0.0;
             bz = TrnasBzTextGg(bz);
             int N = bz.IndexOf('*');
-            if (N > -1)
+            if (N > -1 && N + 1 < bz.Length)
             {
                 // This is the part after the separator, so "400*200" gives a height of 200. Text
-                // without a separator gives a height of 0.
+                // without a separator, or with nothing after it, gives a height of 0.
                 H = Convert.ToDouble(bz.Substring(N+1, bz.Length - N - 1));
             }
             return H;

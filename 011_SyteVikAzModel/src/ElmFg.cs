@@ -131,7 +131,7 @@ namespace SyteVik.AzModel
         {
             double H = 0.0;
             int N = bz.IndexOf('*');
-            if (N > -1)
+            if (N > -1 && N + 1 < bz.Length)
             {
                 H = Convert.ToDouble(bz.Substring(N + 1, bz.Length - N - 1));
             }
