@@ -180,9 +180,9 @@ namespace SyteVik.GjModel
                 _BottomHeight = souType._BottomHeight;
                 _TopComponent = souType._TopComponent;
                 _BottomComponent = souType._BottomComponent;
-                // The array is cloned so the two walls never share one buffer; a source whose
-                // array is null would throw here.
-                _FsHArray = (Double[])souType._FsHArray.Clone();
+                // The array is cloned so the two walls never share one buffer; a null array is
+                // copied as null.
+                _FsHArray = souType._FsHArray == null ? null : (Double[])souType._FsHArray.Clone();
             }
         }
 

@@ -217,17 +217,17 @@ namespace SyteVik.GjModel
                 _SectionCode = src._SectionCode;
                 _CentroidY = src._CentroidY;
                 // Both arrays are cloned so the copy does not share buffers with the source, which
-                // keeps later edits to one object from showing up in the other. A source whose
-                // array is null throws here, because Clone is called on it.
-                _status = (byte[])src._status.Clone();
+                // keeps later edits to one object from showing up in the other. A null source
+                // array is copied as null.
+                _status = src._status == null ? null : (byte[])src._status.Clone();
                 _gctype = src._gctype;
                 _rems2 = src._rems2;
                 _rems3 = src._rems3;
                 _rems4 = src._rems4;
                 _BaseGap = src._BaseGap;
                 // This clone has the same rule as status: the copy owns a separate array, and a
-                // null source array throws.
-                _RatioSeries = (double[])src._RatioSeries.Clone();
+                // null source array stays null.
+                _RatioSeries = src._RatioSeries == null ? null : (double[])src._RatioSeries.Clone();
                 _IsExcluded = src._IsExcluded;
             }
         }

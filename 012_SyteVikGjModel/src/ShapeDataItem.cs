@@ -91,7 +91,7 @@ namespace SyteVik.GjModel
                 this._ShapeType = ddsou._ShapeType;
                 // Clones the array so the two records do not share one buffer. Editing one
                 // record's ValAry afterwards leaves the other unchanged.
-                this._ValAry = (double[])ddsou._ValAry.Clone();
+                this._ValAry = ddsou._ValAry == null ? null : (double[])ddsou._ValAry.Clone();
             }
         }
 
