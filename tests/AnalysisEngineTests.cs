@@ -87,6 +87,10 @@ public class AnalysisEngineTests
         Assert.Contains("WHERE ([ID] = #ID#)", doc.SelectSingleNode("//*[@id='GetCustomer']", ns).InnerText);
         foreach (string id in new[] { "GetCustomerCount", "GetCustomerList", "QueryCustomerList", "InsertCustomer", "DeleteCustomer", "UpdateCustomer" })
             Assert.NotNull(doc.SelectSingleNode("//*[@id='" + id + "']", ns));
+
+        doc.LoadXml(Generate("C#_SQLMap V1.6", Fields(false), Info()));
+        Assert.Contains("WHERE (1 = 0)", doc.SelectSingleNode("//*[@id='DeleteCustomer']", ns).InnerText);
+        Assert.Contains("WHERE 1 = 0;", doc.SelectSingleNode("//*[@id='UpdateCustomer']", ns).InnerText);
     }
 
     [Fact]
@@ -109,6 +113,7 @@ public class AnalysisEngineTests
         Assert.Contains("public interface ICustomerSvr : IDataProvider", code);
         Assert.Contains("public class CustomerSvr : ICustomerSvr", code);
         Assert.Contains("(Data as Customer).ID= GetGuid();", code);
+        Assert.Contains("return Guid.NewGuid().ToString(\"N\");", code);
     }
 
     [Fact]

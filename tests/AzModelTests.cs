@@ -279,6 +279,15 @@ public class AzModelTests
         var vert = new ElmVertBridge { BlockName = "300" };
         Assert.Equal(new[] { 300.0, 0.0 }, new[] { vert.GetWidth(), vert.GetHeight() });
         Assert.Equal("400*200", ElmVertBridge.TrnasBzTextGg("400x200"));
+        Assert.Equal(new[] { 0.0, 0.0, 0.0 }, new[] { ElmBridge.GetHeightByText("400x"), ElmVertBridge.GetHeightByText("400x"), ElmFg.GetHeightByText("500*") });
+    }
+
+    [Fact]
+    public void CopyingAVerticalBridgeKeepsItsFlags()
+    {
+        var copy = new ElmVertBridge();
+        copy.AssignFrom(new ElmVertBridge { InnerEntity = new BlockReference(), EndHi = 3, ConnectPdx = true, IsDj = true });
+        Assert.Equal(new object[] { 3.0, true, true }, new object[] { copy.EndHi, copy.ConnectPdx, copy.IsDj });
     }
 
     [Fact]

@@ -148,6 +148,17 @@ public class GraphTests
         Assert.Equal(new Point2D(3, 4), At<Segment>(copy, 0).EndPoint);
         Assert.IsType<Poly>(At<MergePoly>(copy, 8).InnerPolys[0]);
         Assert.Equal(new Point2D(4, 4), ((Circle)At<DynEntity>(copy, 7).InnerEntity).Center);
+
+        var layout = new Layout();
+        layout.Block.Name = "A1";
+        var layoutCopy = new Layout();
+        layoutCopy.AssignFrom(layout);
+        layoutCopy.Clear();
+        Assert.Equal("A1", layout.Block.Name);
+        var empty = new DynEntity();
+        empty.AssignFrom(new DynEntity { InnerEntity = null });
+        empty.Clear();
+        Assert.Null(empty.InnerEntity);
     }
 
     [Fact]
@@ -283,6 +294,18 @@ public class GraphTests
         var binary = new Point2DList();
         binary.LoadFromStream(Saved(list));
         Assert.Equal(list, binary);
+
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(new Point2D(1.5, -2), Point2D.FromStr(new Point2D(1.5, -2).ToString()));
+            Assert.Equal("0.5,1,2,3", ARect.FromStr(new ARect(0.5, 1, 2, 3).ToString()).ToString());
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
     }
 
     [Fact]
