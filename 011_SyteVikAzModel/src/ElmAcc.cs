@@ -1,178 +1,183 @@
-using System.Collections.Generic;
-
-using System.Collections;
-using System.IO;
-using System.Xml;
-
-using SyteVik.Graph;
 using SyteVik.Data;
+using SyteVik.Graph;
+using System.Xml;
+using System.IO;
 
 namespace SyteVik.AzModel
 {
     /// <summary>
-    /// List for AccRec items. Both constructors set ItemType so that lists built empty or from a
-    /// collection hold the same record type.
+    /// 设备数据
     /// </summary>
-    public class AccDataList : NorDataList
+    public class ElmAcc : ElmCountDot
     {
-        public AccDataList()
-        {
-            ItemType = typeof(AccRec);
-        }
-
-        public AccDataList(ICollection c)
-            : base(c)
-        {
-            ItemType = typeof(AccRec);
-        }
-    }
-
-    /// <summary>
-    /// Accessory record: an anchor point, two direction vectors, an elevation and two size strings.
-    /// XML and binary forms store the fields in different orders, so each pair of methods must be
-    /// edited together.
-    /// </summary>
-    public class AccRec : DataPacket
-    {
-        private Point2D _Point;
-        private string _Gg;
-        private Point2D _Vect;
-        private Point2D _ZVect;
-        private double _Hi;
-        private string _Gg2;
-
-        public AccRec()
-        {
-            _Point = new Point2D();
-            _Vect = new Point2D();
-            _ZVect = new Point2D();
-        }
-
-        public Point2D Point
-        {
-            get { return _Point; }
-            set { _Point = value; }
-        }
-        public string Gg
-        {
-            get { return _Gg; }
-            set { _Gg = value; }
-        }
-        public Point2D Vect
-        {
-            get { return _Vect; }
-            set { _Vect = value; }
-        }
-        public Point2D ZVect
-        {
-            get { return _ZVect; }
-            set { _ZVect = value; }
-        }
-        public double Hi
-        {
-            get { return _Hi; }
-            set { _Hi = value; }
-        }
-        public string Gg2
-        {
-            get { return _Gg2; }
-            set { _Gg2 = value; }
-        }
-
+        #region 私有数据
         /// <summary>
-        /// Points are cleared in place rather than replaced, so the three Point2D fields created in
-        /// the constructor stay set.
+        /// Class for equipment placed at a point: a count, an install height, a maximum size and a
+        /// list of parts. IsQj is stored as a data-status flag rather than as a field.
+        /// </summary>
+        private int _Num;
+        private double _EndHi;
+        private double _MaxSize;
+        private AccDataList _AccList;
+        #endregion
+        #region 公共属性
+        /// <summary>
+        /// 起点标高为零
+        /// </summary>
+        public bool IsQj
+        {
+            get { return GetDataStatusSet(ElmDataStatus.FlagIsQj); }
+            set { SetDataStatusSet(ElmDataStatus.FlagIsQj, value); }
+
+        }
+        public ElmAcc()
+        {
+            // The list is created here and is never left null by this class. Clear and AssignFrom
+            // call it directly, and if the setter assigns null, those calls will throw.
+            _AccList = new AccDataList();
+        }
+        /// <summary>
+        /// 设备个数
+        /// </summary>
+        public int Num
+        {
+            get { return _Num; }
+            set { _Num = value; }
+        }
+        /// <summary>
+        /// 设备安装高度
+        /// </summary>
+        public double EndHi
+        {
+            get { return _EndHi; }
+            set { _EndHi = value; }
+        }
+        /// <summary>
+        /// 最大尺寸
+        /// </summary>
+        public double MaxSize
+        {
+            get { return _MaxSize; }
+            set { _MaxSize = value; }
+        }
+        /// <summary>
+        /// 构配件列表
+        /// </summary>
+        public AccDataList AccList
+        {
+            get { return _AccList; }
+            set { _AccList = value; }
+        }
+        #endregion
+        #region 公共方法
+        /// <summary>
+        /// 清除数据
         /// </summary>
         public override void Clear()
         {
             base.Clear();
-
-            _Point.Clear();
-            _Gg = null;
-            _Vect.Clear();
-            _ZVect.Clear();
-            _Hi = 0;
-            _Gg2 = null;
+            this._Num = 0;
+            this._EndHi = 0;
+            this._MaxSize = 0;
+            // The existing list object is emptied in place rather than replaced, so outside
+            // references to it see the cleared state.
+            this._AccList.Clear();
         }
-
-        public override void XMLEncode(XmlNode node)
+        /// <summary>
+        /// Xml编码
+        /// </summary>
+        /// <param name="node"></param>
+        public override void XMLEncode(System.Xml.XmlNode node)
         {
             base.XMLEncode(node);
-
-            Primary.WriteXMLValue(node, "Point", _Point);
-        
-
-            WriteXMLValue(node, "Gg", _Gg);
-            Primary.WriteXMLValue(node, "Vect", _Vect);
-            Primary.WriteXMLValue(node, "ZVect", _ZVect);
-            // The XML keys "_Hi" and "_Gg2" keep their leading underscore. Renaming them would
-            // stop existing XML from loading these values.
-            WriteXMLValue(node, "_Hi", _Hi);
-            WriteXMLValue(node, "_Gg2", _Gg2);
+            // Num is written through Primary with a ByteColor cast but read back as an int by
+            // DataPacket. The written form must stay readable as an int.
+            Primary.WriteXMLValue(node, "Num", (ByteColor)this._Num);
+            DataPacket.WriteXMLValue(node, "EndHi", _EndHi);
+            DataPacket.WriteXMLValue(node, "MaxSize", _MaxSize);
+            DataPacket.WriteXMLValue(node, "AccList", _AccList);
         }
-
-        public override void XMLDecode(XmlNode node)
+        /// <summary>
+        /// Xml解码
+        /// </summary>
+        /// <param name="node"></param>
+        public override void XMLDecode(System.Xml.XmlNode node)
         {
             base.XMLDecode(node);
-
-            Primary.ReadXMLValue(node, "Point", ref _Point);
-            ReadXMLValue(node, "Gg", ref _Gg);
-            Primary.ReadXMLValue(node, "Vect", ref _Vect);
-            Primary.ReadXMLValue(node, "ZVect", ref _ZVect);
-            ReadXMLValue(node, "_Hi", ref _Hi);
-            ReadXMLValue(node, "_Gg2", ref _Gg2);
+            DataPacket.ReadXMLValue(node, "Num", ref _Num);
+            DataPacket.ReadXMLValue(node, "EndHi", ref _EndHi);
+            DataPacket.ReadXMLValue(node, "MaxSize", ref _MaxSize);
+            DataPacket.ReadXMLValue(node, "AccList", _AccList);
         }
-
+        /// <summary>
+        /// 内容分配
+        /// </summary>
+        /// <param name="sou"></param>
         public override void AssignFrom(DataPacket sou)
         {
             base.AssignFrom(sou);
-
-            AccRec Temp = sou as AccRec;
-            if (Temp != null)
+            ElmAcc cop = sou as ElmAcc;
+            if (cop != null)
             {
-                _Point = Temp._Point;
-                _Gg = Temp._Gg;
-                _Vect = Temp._Vect;
-                _ZVect = Temp._ZVect;
-                _Hi = Temp._Hi;
-                _Gg2 = Temp._Gg2;
+                this._Num = cop._Num;
+                this._EndHi = cop._EndHi;
+                this._MaxSize = cop._MaxSize;
+                // The parts list is copied into this element's own list through AssignFrom. The
+                // list reference is not shared with the source.
+                this._AccList.AssignFrom(cop._AccList);
             }
         }
-
         /// <summary>
-        /// The binary order is Point, Gg, Vect, Hi, Gg2, ZVect, with ZVect last, unlike the XML
-        /// order. LoadFromStream must read in exactly this sequence.
+        /// 存入流中
         /// </summary>
+        /// <param name="stream"></param>
         public override void SaveToStream(Stream stream)
         {
             base.SaveToStream(stream);
+            SyteVik.Data.BinSerial.WriteToStream(stream, _Num);
+            SyteVik.Data.BinSerial.WriteToStream(stream, _EndHi);
+            SyteVik.Data.BinSerial.WriteToStream(stream, _MaxSize);
+            // The writer always emits all four values. The reader skips them when the stream is
+            // older than load version 1036.
+            SyteVik.Data.BinSerial.WriteToStream(stream, _AccList);
 
-            Primary.WriteToStream(stream, _Point);
-            
-            BinSerial.WriteToStream(stream, _Gg);
-            Primary.WriteToStream(stream, _Vect);
-         
-            BinSerial.WriteToStream(stream, _Hi);
-            BinSerial.WriteToStream(stream, _Gg2);
-            Primary.WriteToStream(stream, _ZVect);
         }
-
         /// <summary>
-        /// Reads must mirror SaveToStream field for field. This method has no version check, so any
-        /// new field shifts every later read in older streams.
+        /// 从流读取
         /// </summary>
+        /// <param name="stream"></param>
         public override void LoadFromStream(Stream stream)
         {
             base.LoadFromStream(stream);
-
-            Primary.ReadFromStream(stream, out _Point);
-            
-            BinSerial.ReadFromStream(stream, ref _Gg);
-            Primary.ReadFromStream(stream, out _Vect);
-           
-            BinSerial.ReadFromStream(stream, ref _Hi);
-            BinSerial.ReadFromStream(stream, ref _Gg2);
-            Primary.ReadFromStream(stream, out _ZVect);
+            // Streams older than 1036 contain none of these fields. In that case Num, EndHi,
+            // MaxSize and the list keep whatever they held before the load, which is zero and
+            // empty after a Clear.
+            if (this.LoadVersion >= 1036)
+            {
+                SyteVik.Data.BinSerial.ReadFromStream(stream, ref _Num);
+                SyteVik.Data.BinSerial.ReadFromStream(stream, ref _EndHi);
+                SyteVik.Data.BinSerial.ReadFromStream(stream, ref _MaxSize);
+                SyteVik.Data.BinSerial.ReadFromStream(stream, _AccList);
+            }
         }
+        /// <summary>
+        /// 取得位置坐标
+        /// </summary>
+        /// <returns></returns>
+        protected override Point2D GetPosition()
+        {
+            // This assumes the inner entity is a PointFigure. For any other entity the cast gives
+            // null, and reading Point throws NullReferenceException.
+            return (this.InnerEntity as SyteVik.Graph.PointFigure).Point;
+        }
+        /// <summary>
+        /// 设置位置坐标
+        /// </summary>
+        /// <param name="Point"></param>
+        protected override void SetPosition(Point2D Point)
+        {
+            (this.InnerEntity as SyteVik.Graph.PointFigure).Point = Point;
+        }
+        #endregion
     }
 }
