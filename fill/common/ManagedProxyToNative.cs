@@ -9,8 +9,9 @@ internal enum ManagedProxyToNativeOption
     AllowNull = 1,
     NilPointer = 1,
     PassNullNativeObject = 1,
-    // 001's Module1.cs tests AllowNullObjectAndAssignNull and Module1.2.cs ALLOW_NULL for the same
-    // request: one value for both, so all of 001's converters write null where it is asked for.
+    // 001's Module1.cs tests AllowNullObjectAndAssignNull and Module1.PipingAndSystems.cs ALLOW_NULL
+    // for the same request: one value for both, so all of 001's converters write null where it is
+    // asked for.
     AllowNullObjectAndAssignNull = 1,
     ALLOW_NULL = 1,
 }
