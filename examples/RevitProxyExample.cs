@@ -65,20 +65,20 @@ namespace Examples
         private static void Structural016()
         {
             Console.WriteLine("016_AutodeskRevit");
-            var data = (Proxy016::StructuralConnectionTypeInfoData*)Module016.gbz(80UL);
+            var data = (Proxy016::StructuralConnectionTypeInfoData*)Module016.@new(80UL);
             Console.WriteLine("  operator new: StructuralConnectionTypeInfoData, 80 bytes at " + Hex(data));
             StructuralConnectionTypeInfoDataProxy proxy = null;
-            Module016.gat(data, ref proxy);
+            Module016.StructuralConnectionTypeInfoDataToManaged(data, ref proxy);
             Console.WriteLine("  NativeToManaged: borrowed " + proxy.GetType().Name);
             Proxy016::StructuralConnectionTypeInfoData* back = null;
-            Module016.gau(proxy, &back, null);
+            Module016.StructuralConnectionTypeInfoDataToNative(proxy, &back, null);
             Console.WriteLine("  ManagedToNative: " + Hex(back) + (back == data ? ", the same object" : ", another object"));
             var param = new Proxy016::ManagedProxyToNativeParameter { ArgName = "typeInfo", Option = Proxy016::ManagedProxyToNativeOption.ReturnNullIfNotExist };
-            Module016.gau(null, &back, param);
+            Module016.StructuralConnectionTypeInfoDataToNative(null, &back, param);
             Console.WriteLine("  ManagedToNative of no proxy with ReturnNullIfNotExist: " + Hex(back));
             proxy.Dispose();
             Console.WriteLine("  borrowed proxy disposed, object still live " + Core016.IsLive(data));
-            Module016.ged(data, 1);
+            Module016.DestroyStructuralConnectionTypeInfoData(data, 1);
             Console.WriteLine("  scalar deleting destructor, flags 1: destructors run " + Core016.Destructed + ", block freed " + !Core016.IsLive(data));
             Console.WriteLine("  live native blocks: " + Core016.LiveBlocks);
         }

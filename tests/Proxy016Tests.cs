@@ -16,8 +16,8 @@ public unsafe class Proxy016Tests
     [Fact]
     public void CreatorsWrapTheNativeObjectOwnedOrBorrowed()
     {
-        void* owned = Module1.gbz(64UL);
-        void* borrowed = Module1.gbz(64UL);
+        void* owned = Module1.@new(64UL);
+        void* borrowed = Module1.@new(64UL);
         int destructed = NativeCore.Destructed;
 
         var loadCase = Assert.IsType<LoadCaseProxy>(Module1.LoadCaseProxy_LoadCase_Creator((Proxy016::LoadCase*)owned, true));
@@ -28,27 +28,27 @@ public unsafe class Proxy016Tests
         Assert.False(NativeCore.IsLive(owned));
         Assert.Equal(destructed + 1, NativeCore.Destructed);
         Assert.True(NativeCore.IsLive(borrowed));
-        Module1.gca(borrowed);
+        Module1.delete(borrowed);
     }
 
     [Fact]
     public void ManagedToNativeConvertersWriteThePointerOrTreatANullProxyByTheOption()
     {
-        var component = (LoadComponent*)Module1.gbz(16UL);
+        var component = (LoadComponent*)Module1.@new(16UL);
         var proxy = new LoadComponentProxy(component);
 
         long* cell = stackalloc long[1];
         var slot = (LoadComponent**)cell;
         *slot = (LoadComponent*)0x1;
-        Module1.gda(proxy, slot, null);
+        Module1.LoadComponentToNative(proxy, slot, null);
         Assert.True(component == *slot);
         *slot = (LoadComponent*)0x1;
-        Module1.gda(null, slot, null);
+        Module1.LoadComponentToNative(null, slot, null);
         Assert.True((LoadComponent*)0x1 == *slot);
-        Module1.gda(null, slot, new Parameter { ArgName = "component", Option = Option.ReturnNullIfNotExist });
+        Module1.LoadComponentToNative(null, slot, new Parameter { ArgName = "component", Option = Option.ReturnNullIfNotExist });
         Assert.True(null == *slot);
         *slot = (LoadComponent*)0x1;
-        var refused = Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.gda(null, slot, new Parameter { ArgName = "component" }));
+        var refused = Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.LoadComponentToNative(null, slot, new Parameter { ArgName = "component" }));
         Assert.Equal("component", refused.ParamName);
         Assert.Equal(83, refused.FunctionId.Line);
         Assert.True((LoadComponent*)0x1 == *slot);
@@ -59,14 +59,14 @@ public unsafe class Proxy016Tests
     public void NativeToManagedConvertersTakeOwnershipOutOfTheHandleOrOfACopy()
     {
         var handle = stackalloc long[1];
-        var component = (LoadComponent*)Module1.gbz(16UL);
+        var component = (LoadComponent*)Module1.@new(16UL);
         *(LoadComponent**)handle = component;
         LoadComponentProxy proxy = null;
-        Module1.gcz((Proxy016::NativeLoadComponentHandle*)handle, ref proxy);
+        Module1.LoadComponentToManaged((Proxy016::NativeLoadComponentHandle*)handle, ref proxy);
         Assert.Equal(0L, *handle);
         Assert.True(component == proxy.getNativeObjectAsLoadComponent());
         LoadComponentProxy none = proxy;
-        Module1.gcz((Proxy016::NativeLoadComponentHandle*)handle, ref none);
+        Module1.LoadComponentToManaged((Proxy016::NativeLoadComponentHandle*)handle, ref none);
         Assert.Null(none);
         proxy.Dispose();
         Assert.False(NativeCore.IsLive(component));
@@ -74,7 +74,7 @@ public unsafe class Proxy016Tests
         var value = stackalloc long[3];
         value[0] = 7; value[2] = 9;
         StructuralConnectionMatchTypeProxy match = null;
-        Module1.lue((Proxy016::StructuralConnectionMatchType*)value, ref match);
+        Module1.StructuralConnectionMatchTypeToManaged((Proxy016::StructuralConnectionMatchType*)value, ref match);
         var copy = (long*)match.getNativeObjectAsStructuralConnectionMatchType();
         Assert.True(copy != value);
         Assert.Equal(new[] { 7L, 9L }, new[] { copy[0], copy[2] });
@@ -85,34 +85,34 @@ public unsafe class Proxy016Tests
     [Fact]
     public void BorrowedProxiesReachTheirObjectThroughAWeakLinkUntilItIsFreed()
     {
-        var data = (Proxy016::StructuralSectionsServiceData*)Module1.gbz(40UL);
+        var data = (Proxy016::StructuralSectionsServiceData*)Module1.@new(40UL);
         StructuralSectionsServiceDataProxy proxy = null;
-        Module1.gbf(data, ref proxy);
+        Module1.StructuralSectionsServiceDataToManaged(data, ref proxy);
         Assert.True(data == proxy.getNativeObjectAsStructuralSectionsServiceData());
         var slot = (Proxy016::StructuralSectionsServiceData*)null;
-        Module1.gbg(proxy, &slot, null);
+        Module1.StructuralSectionsServiceDataToNative(proxy, &slot, null);
         Assert.True(data == slot);
         int blocks = NativeCore.LiveBlocks;
 
-        Module1.gca(data);
+        Module1.delete(data);
         Assert.Throws<InvalidOperationException>(() => { proxy.getNativeObjectAsStructuralSectionsServiceData(); });
         proxy.Dispose();
         proxy.Dispose();
         Assert.Equal(blocks - 2, NativeCore.LiveBlocks);
 
         StructuralConnectionsProviderDataProxy none = null;
-        Module1.gar(null, ref none);
+        Module1.StructuralConnectionsProviderDataToManaged(null, ref none);
         Assert.Null(none);
     }
 
     [Fact]
     public void ScalarDeletingDestructorsDestructAndFreeOnlyWithBitZero()
     {
-        var component = (LoadComponent*)Module1.gbz(16UL);
+        var component = (LoadComponent*)Module1.@new(16UL);
         int destructed = NativeCore.Destructed;
-        Assert.True(component == Module1.gdh(component, 0));
+        Assert.True(component == Module1.DestroyLoadComponent(component, 0));
         Assert.True(NativeCore.IsLive(component));
-        Module1.gdh(component, 5);
+        Module1.DestroyLoadComponent(component, 5);
         Assert.False(NativeCore.IsLive(component));
         Assert.Equal(destructed + 2, NativeCore.Destructed);
     }
@@ -121,16 +121,16 @@ public unsafe class Proxy016Tests
     public void OperatorNewAndDeleteAllocateAndFreeInEveryForm()
     {
         int blocks = NativeCore.LiveBlocks;
-        void* plain = Module1.gbz(8UL);
+        void* plain = Module1.@new(8UL);
         sbyte* file = stackalloc sbyte[1];
-        void* traced = Module1.gbz(8UL, file, 12);
+        void* traced = Module1.@new(8UL, file, 12);
         void* joined = Module1.@new(8UL);
-        Assert.True(plain == Module1.gbz(8UL, plain));
-        Module1.gca(plain, plain);
+        Assert.True(plain == Module1.@new(8UL, plain));
+        Module1.delete(plain, plain);
         Assert.Equal(blocks + 3, NativeCore.LiveBlocks);
 
-        Module1.gca(plain);
-        Module1.gca(traced, file, 12);
+        Module1.delete(plain);
+        Module1.delete(traced, file, 12);
         Module1.delete(joined, 8UL);
         Assert.Equal(blocks, NativeCore.LiveBlocks);
     }
@@ -139,35 +139,35 @@ public unsafe class Proxy016Tests
     public void BridgeCreatorsRegisterUnderTheirInterfaceAndReplaceAnEarlierOne()
     {
         var h = (Proxy016::c.ISteelConnectionsServerBridgeCreatorConstructor*)0x20;
-        Assert.True(h == Module1.gaq(h));
+        Assert.True(h == Module1.PassThroughSteelConnectionsServerBridgeCtor(h));
         Assert.IsType<ISteelConnectionsServerBridgeCreator>(MapOfBridgeCreators.find(typeof(ISteelConnectionsServerBase)));
 
-        Module1.gbc();
+        Module1.CreateStructuralConnectionsProviderBridge();
         var first = MapOfBridgeCreators.find(typeof(IStructuralConnectionsProviderBase));
-        Module1.gbd(null);
+        Module1.PassThroughStructuralConnectionsProviderBridgeCtor(null);
         var second = MapOfBridgeCreators.find(typeof(IStructuralConnectionsProviderBase));
         Assert.IsType<IStructuralConnectionsProviderBridgeCreator>(second);
         Assert.NotSame(first, second);
 
-        Module1.gbs();
+        Module1.CreateStructuralSectionsServerBridge();
         Assert.IsType<IStructuralSectionsServerBridgeCreator>(MapOfBridgeCreators.find(typeof(IStructuralSectionsServerBase)));
     }
 
     [Fact]
     public void AnOwnedProxyLeftToTheFinalizerGoesToTheHospiceWhileAnApplicationRuns()
     {
-        var kept = (LoadComponent*)Module1.gbz(16UL);
-        var deleted = (LoadComponent*)Module1.gbz(16UL);
+        var kept = (LoadComponent*)Module1.@new(16UL);
+        var deleted = (LoadComponent*)Module1.@new(16UL);
         var keptProxy = new LoadComponentProxy(kept);
         var deletedProxy = new LoadComponentProxy(deleted);
-        NativeCore.Application = (Proxy016::RevitApplication*)Module1.gbz(8UL);
+        NativeCore.Application = (Proxy016::RevitApplication*)Module1.@new(8UL);
         try
         {
             keptProxy.ReleaseUnmanagedResources(false);
         }
         finally
         {
-            Module1.gca(NativeCore.Application);
+            Module1.delete(NativeCore.Application);
             NativeCore.Application = null;
         }
         deletedProxy.ReleaseUnmanagedResources(false);
@@ -177,17 +177,17 @@ public unsafe class Proxy016Tests
         Assert.False(NativeCore.IsLive(deleted));
         Assert.True(null == keptProxy.getNativeObjectAsLoadComponent());
         Assert.Equal("object", Assert.Throws<ArgumentNullExceptionProxy>(() => new LoadComponentProxy(null)).ParamName);
-        Module1.gca(kept);
+        Module1.delete(kept);
     }
 
     [Fact]
     public void HandleHelpersZeroTheSlotAndCopyTheOptions()
     {
         long slot = 42;
-        Assert.True(&slot == Module1.gdf((Proxy016::NativeHandleHolder*)&slot));
+        Assert.True(&slot == Module1.AssignEmptyLoadComponentHandle((Proxy016::NativeHandleHolder*)&slot));
         Assert.Equal(0L, slot);
         int options = 0, from = 3;
-        Module1.gch((Proxy016::ElementIterationOptions*)&options, (Proxy016::ElementIterationOptions*)&from);
+        Module1.AssignElementIterationOptions((Proxy016::ElementIterationOptions*)&options, (Proxy016::ElementIterationOptions*)&from);
         Assert.Equal(3, options);
     }
 
@@ -205,14 +205,14 @@ public unsafe class Proxy016Tests
     [Fact]
     public void ABorrowedProxyRefusesItsFreedObjectAfterANewBlockOfTheSameSizeIsMade()
     {
-        var data = (Proxy016::StructuralSectionsServiceData*)Module1.gbz(40UL);
+        var data = (Proxy016::StructuralSectionsServiceData*)Module1.@new(40UL);
         StructuralSectionsServiceDataProxy proxy = null;
-        Module1.gbf(data, ref proxy);
-        Module1.gca(data);
-        void* successor = Module1.gbz(40UL);
+        Module1.StructuralSectionsServiceDataToManaged(data, ref proxy);
+        Module1.delete(data);
+        void* successor = Module1.@new(40UL);
 
         Assert.Throws<InvalidOperationException>(() => { proxy.getNativeObjectAsStructuralSectionsServiceData(); });
         proxy.Dispose();
-        Module1.gca(successor);
+        Module1.delete(successor);
     }
 }

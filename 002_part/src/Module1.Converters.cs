@@ -7,7 +7,7 @@ internal partial class Module1
     /// Wraps a folder item info, a 16-byte value, as its proxy. The proxy deletes what it holds, so
     /// it gets its own copy of the caller's value.
     /// </summary>
-    internal unsafe static void jlk(FolderItemInfo* nativeObj, ref FolderItemInfoProxy managedObj)
+    internal unsafe static void CopyFolderItemInfoToManaged(FolderItemInfo* nativeObj, ref FolderItemInfoProxy managedObj)
     {
         if (nativeObj == null)
         {

@@ -376,7 +376,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertFolderItemInfoToManaged(FolderItemInfo* nativeObj, ref Autodesk.Revit.Proxy.DB.FolderItemInfoProxy managedObj)
     {
-        jlk(nativeObj, ref managedObj);
+        CopyFolderItemInfoToManaged(nativeObj, ref managedObj);
     }
 
     /// <summary>

@@ -560,7 +560,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void WrapCompoundStructureLayer(CompoundStructureLayer* nativeObj, ref CompoundStructureLayerProxy managedObj)
 	{
-		iqy(nativeObj, ref managedObj);
+		CompoundStructureLayerToManaged(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -659,7 +659,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void WrapWallSweepInfoOut(WallSweepInfo* nativeObj, ref WallSweepInfoProxy managedObj)
 	{
-		irk(nativeObj, ref managedObj);
+		WallSweepInfoToManaged(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertWallSweepInfoToNative(WallSweepInfoProxy managedObj, WallSweepInfo** nativeObj, ManagedProxyToNativeParameter convParam)

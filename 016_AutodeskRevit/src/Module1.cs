@@ -3,17 +3,15 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 internal partial class Module1
 {
-    // The Refs and proxies call operator new and the sized delete under these names.
-    internal static unsafe void* @new(ulong nSize) { return gbz(nSize); }
-
-    internal static unsafe void delete(void* p, ulong nSize) { gca(p); }
+    // The Refs and proxies call the sized delete under this name.
+    internal static unsafe void delete(void* p, ulong nSize) { delete(p); }
 
     //
     // void __cdecl T_APIStructuralConnectionMatchTypeProxyTypeConverter_NativeToManaged(
     //      StructuralConnectionMatchType*,
     //      Autodesk::Revit::Proxy::DB::Structure::StructuralConnectionMatchTypeProxy^* )
     //
-    internal static unsafe void gef(StructuralConnectionMatchType* nativeObj, ref StructuralConnectionMatchTypeProxy managedObj)
+    internal static unsafe void CopyStructuralConnectionMatchTypeToManaged(StructuralConnectionMatchType* nativeObj, ref StructuralConnectionMatchTypeProxy managedObj)
     {
         if (nativeObj == null)
         {
@@ -22,7 +20,7 @@ internal partial class Module1
         else
         {
             // The proxy deletes what it holds, so it gets a copy of the caller's value.
-            void* copy = gbz(24UL);
+            void* copy = @new(24UL);
             Buffer.MemoryCopy(nativeObj, copy, 24, 24);
             managedObj = new StructuralConnectionMatchTypeProxy((StructuralConnectionMatchType*) copy);
         }

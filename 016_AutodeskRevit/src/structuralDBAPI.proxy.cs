@@ -14,7 +14,7 @@ internal partial class Module1
     // c::ISteelConnectionsServerBridgeCreatorConstructor* __cdecl c_ISteelConnectionsServerBridgeCreatorConstructor_initialize(
     //      c::ISteelConnectionsServerBridgeCreatorConstructor* )
     //
-    internal static unsafe c.ISteelConnectionsServerBridgeCreatorConstructor* gaq(c.ISteelConnectionsServerBridgeCreatorConstructor* h)
+    internal static unsafe c.ISteelConnectionsServerBridgeCreatorConstructor* PassThroughSteelConnectionsServerBridgeCtor(c.ISteelConnectionsServerBridgeCreatorConstructor* h)
     {
         // The creator is set up here as a side effect; the handle comes back unchanged so this can
         // serve as an in-place initializer.
@@ -28,7 +28,7 @@ internal partial class Module1
     //      StructuralConnectionsProviderData*,
     //      Autodesk::Revit::Proxy::DB::Structure::StructuralConnectionsProviderDataProxy^* )
     //
-    internal static unsafe void gar(StructuralConnectionsProviderData* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionsProviderDataProxy managedObj)
+    internal static unsafe void StructuralConnectionsProviderDataToManaged(StructuralConnectionsProviderData* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionsProviderDataProxy managedObj)
     {
         // A null native pointer maps to a null proxy, so callers can pass optional results
         // straight through.
@@ -50,7 +50,7 @@ internal partial class Module1
     //      StructuralConnectionsProviderData**,
     //      ManagedProxyToNativeParameter const* )
     //
-    internal static unsafe void gas(Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionsProviderDataProxy managedObj, StructuralConnectionsProviderData** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void StructuralConnectionsProviderDataToNative(Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionsProviderDataProxy managedObj, StructuralConnectionsProviderData** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         // With a null proxy, the outcome depends on convParam: with no parameter nothing is
         // written and *nativeObj keeps whatever the caller put there, so callers should initialise
@@ -84,7 +84,7 @@ internal partial class Module1
     //      StructuralConnectionTypeInfoData*,
     //      Autodesk::Revit::Proxy::DB::Structure::StructuralConnectionTypeInfoDataProxy^* )
     //
-    internal static unsafe void gat(StructuralConnectionTypeInfoData* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionTypeInfoDataProxy managedObj)
+    internal static unsafe void StructuralConnectionTypeInfoDataToManaged(StructuralConnectionTypeInfoData* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionTypeInfoDataProxy managedObj)
     {
         if (nativeObj == null)
         {
@@ -102,7 +102,7 @@ internal partial class Module1
     //      StructuralConnectionTypeInfoData**,
     //      ManagedProxyToNativeParameter const* )
     //
-    internal static unsafe void gau(Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionTypeInfoDataProxy managedObj, StructuralConnectionTypeInfoData** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void StructuralConnectionTypeInfoDataToNative(Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionTypeInfoDataProxy managedObj, StructuralConnectionTypeInfoData** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (managedObj == null)
         {
@@ -127,7 +127,7 @@ internal partial class Module1
     //
     // void __cdecl c_IStructuralConnectionsProviderBridgeCreatorConstructor_create( )
     //
-    internal static void gbc()
+    internal static void CreateStructuralConnectionsProviderBridge()
     {
         // Both this and the matching initializer call create(), so running both for one object
         // calls it twice.
@@ -138,7 +138,7 @@ internal partial class Module1
     // c::IStructuralConnectionsProviderBridgeCreatorConstructor* __cdecl c_IStructuralConnectionsProviderBridgeCreatorConstructor_initialize(
     //      c::IStructuralConnectionsProviderBridgeCreatorConstructor* )
     //
-    internal static unsafe c.IStructuralConnectionsProviderBridgeCreatorConstructor* gbd(c.IStructuralConnectionsProviderBridgeCreatorConstructor* h)
+    internal static unsafe c.IStructuralConnectionsProviderBridgeCreatorConstructor* PassThroughStructuralConnectionsProviderBridgeCtor(c.IStructuralConnectionsProviderBridgeCreatorConstructor* h)
     {
         // The handle is returned as given; only the creator call matters here.
         Autodesk.Revit.Proxy.DB.Structure.IStructuralConnectionsProviderBridgeCreator.create();
@@ -151,7 +151,7 @@ internal partial class Module1
     //      StructuralSectionsServiceData*,
     //      Autodesk::Revit::Proxy::DB::Structure::StructuralSectionsServiceDataProxy^* )
     //
-    internal static unsafe void gbf(StructuralSectionsServiceData* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.StructuralSectionsServiceDataProxy managedObj)
+    internal static unsafe void StructuralSectionsServiceDataToManaged(StructuralSectionsServiceData* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.StructuralSectionsServiceDataProxy managedObj)
     {
         if (nativeObj == null)
         {
@@ -169,7 +169,7 @@ internal partial class Module1
     //      StructuralSectionsServiceData**,
     //      ManagedProxyToNativeParameter const* )
     //
-    internal static unsafe void gbg(Autodesk.Revit.Proxy.DB.Structure.StructuralSectionsServiceDataProxy managedObj, StructuralSectionsServiceData** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void StructuralSectionsServiceDataToNative(Autodesk.Revit.Proxy.DB.Structure.StructuralSectionsServiceDataProxy managedObj, StructuralSectionsServiceData** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (managedObj == null)
         {
@@ -194,7 +194,7 @@ internal partial class Module1
     //
     // void __cdecl c_IStructuralSectionsServerBridgeCreatorConstructor_create( )
     //
-    internal static void gbs()
+    internal static void CreateStructuralSectionsServerBridge()
     {
         // This is the same creator call as in the initializer below.
         Autodesk.Revit.Proxy.DB.Structure.IStructuralSectionsServerBridgeCreator.create();
@@ -204,7 +204,7 @@ internal partial class Module1
     // c::IStructuralSectionsServerBridgeCreatorConstructor* __cdecl c_IStructuralSectionsServerBridgeCreatorConstructor_initialize(
     //      c::IStructuralSectionsServerBridgeCreatorConstructor* )
     //
-    internal static unsafe c.IStructuralSectionsServerBridgeCreatorConstructor* gbt(c.IStructuralSectionsServerBridgeCreatorConstructor* h)
+    internal static unsafe c.IStructuralSectionsServerBridgeCreatorConstructor* PassThroughStructuralSectionsServerBridgeCtor(c.IStructuralSectionsServerBridgeCreatorConstructor* h)
     {
         // The handle pointer goes back unchanged after the creator is set up.
         Autodesk.Revit.Proxy.DB.Structure.IStructuralSectionsServerBridgeCreator.create();
@@ -230,7 +230,7 @@ internal partial class Module1
     //      GCurve**,
     //      ManagedProxyToNativeParameter const* )
     //
-    internal static unsafe void gbw(Autodesk.Revit.Proxy.DB.CurveProxy managedObj, GCurve** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void CurveToNative(Autodesk.Revit.Proxy.DB.CurveProxy managedObj, GCurve** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (managedObj == null)
         {
@@ -256,7 +256,7 @@ internal partial class Module1
     // void __cdecl `wchar_t __cdecl stdext::event(unsigned int const *__ptr64 &)'::`2'::`dynamic initializer for 'g_iEventId''(
     //      )
     //
-    internal static void gbx()
+    internal static void InitializeEventId()
     {
     }
     
@@ -264,7 +264,7 @@ internal partial class Module1
     // char const* __cdecl stdext::event(
     //      unsigned short const*const )
     //
-    internal static unsafe sbyte* gby(void* A_0)
+    internal static unsafe sbyte* EventName(void* A_0)
     {
         return default(sbyte*);
     }
@@ -274,7 +274,7 @@ internal partial class Module1
     // void* __cdecl operator new(
     //      unsigned long long )
     //
-    internal static unsafe void* gbz(ulong nSize)
+    internal static unsafe void* @new(ulong nSize)
     {
         // Plain new forwards to the allocator with fixed leading arguments 1 and 0 and no file or
         // line information.
@@ -286,7 +286,7 @@ internal partial class Module1
     // void __cdecl operator delete(
     //      void* )
     //
-    internal static unsafe void gca(void* p)
+    internal static unsafe void delete(void* p)
     {
         // Every deleting overload that frees memory goes through this one release routine, which
         // pairs it with the allocating overloads of new.
@@ -300,7 +300,7 @@ internal partial class Module1
     //      char const* const _Filename,
     //      int _LineNumber )
     //
-    internal static unsafe void* gbz(ulong nSize, sbyte* lpszFileName, int nLine)
+    internal static unsafe void* @new(ulong nSize, sbyte* lpszFileName, int nLine)
     {
         // This debug overload passes the caller's file name and line to the allocator so the
         // allocation can be traced back to its source.
@@ -314,7 +314,7 @@ internal partial class Module1
     //      char const* const _Filename,
     //      int _LineNumber )
     //
-    internal static unsafe void gca(void* p, sbyte* __unnamed001, int __unnamed002)
+    internal static unsafe void delete(void* p, sbyte* __unnamed001, int __unnamed002)
     {
         // The file and line arguments are ignored on release; only the pointer matters.
         iqy(p);
@@ -326,7 +326,7 @@ internal partial class Module1
     //      unsigned long long,
     //      void* _Where )
     //
-    internal static unsafe void* gbz(ulong __unnamed000, void* p)
+    internal static unsafe void* @new(ulong __unnamed000, void* p)
     {
         // Placement new allocates nothing and hands back the caller's storage, so the size
         // argument is unused.
@@ -339,7 +339,7 @@ internal partial class Module1
     //      void* _Where,
     //      void* _Where )
     //
-    internal static unsafe void gca(void* A_0, void* A_1)
+    internal static unsafe void delete(void* A_0, void* A_1)
     {
         
     }
@@ -349,7 +349,7 @@ internal partial class Module1
     //      void*,
     //      WithFill* )
     //
-    internal static unsafe void gca(void* p, WithFill* __unnamed001)
+    internal static unsafe void delete(void* p, WithFill* __unnamed001)
     {
         iqy(p);
     }
@@ -359,7 +359,7 @@ internal partial class Module1
     //      JoistSystemBase* )
     //
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gcd(JoistSystemBase* h)
+    internal static unsafe bool JoistSystemOwnsRevitObject(JoistSystemBase* h)
     {
         // A joist system never reports owning its Revit object, so callers never free it on that
         // object's behalf.
@@ -371,7 +371,7 @@ internal partial class Module1
     //      ElementIterationOptions*,
     //      ElementIterationOptions* )
     //
-    internal static unsafe ElementIterationOptions* gch(ElementIterationOptions* h, ElementIterationOptions* rhs)
+    internal static unsafe ElementIterationOptions* AssignElementIterationOptions(ElementIterationOptions* h, ElementIterationOptions* rhs)
     {
         *(int*)h = *(int*)rhs;
         
@@ -386,7 +386,7 @@ internal partial class Module1
     //      Level**,
     //      ManagedProxyToNativeParameter const* )
     //
-    internal static unsafe void gci(Autodesk.Revit.Proxy.DB.LevelProxy managedObj, Level** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void LevelToNative(Autodesk.Revit.Proxy.DB.LevelProxy managedObj, Level** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (managedObj == null)
         {
@@ -415,7 +415,7 @@ internal partial class Module1
     //      SketchPlane**,
     //      ManagedProxyToNativeParameter const* )
     //
-    internal static unsafe void gcm(Autodesk.Revit.Proxy.DB.SketchPlaneProxy managedObj, SketchPlane** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void SketchPlaneToNative(Autodesk.Revit.Proxy.DB.SketchPlaneProxy managedObj, SketchPlane** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (managedObj == null)
         {
@@ -482,7 +482,7 @@ internal partial class Module1
     //      LoadComponent*,
     //      Autodesk::Revit::Proxy::DB::Structure::LoadComponentProxy^* )
     //
-    internal static unsafe void gcz(NativeLoadComponentHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.LoadComponentProxy managedObj)
+    internal static unsafe void LoadComponentToManaged(NativeLoadComponentHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.LoadComponentProxy managedObj)
     {
         // The handle is read through its first pointer-sized field; a null there means the handle
         // holds nothing and the proxy comes back null, with the handle left untouched.
@@ -509,7 +509,7 @@ internal partial class Module1
     //      LoadComponent**,
     //      ManagedProxyToNativeParameter const* )
     //
-    internal static unsafe void gda(Autodesk.Revit.Proxy.DB.Structure.LoadComponentProxy managedObj, LoadComponent** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void LoadComponentToNative(Autodesk.Revit.Proxy.DB.Structure.LoadComponentProxy managedObj, LoadComponent** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (managedObj == null)
         {
@@ -535,7 +535,7 @@ internal partial class Module1
     // LoadComponentHandle* __cdecl operator assign(
     //      LoadComponentHandle* )
     //
-    internal static unsafe NativeHandleHolder* gdf(NativeHandleHolder* h)
+    internal static unsafe NativeHandleHolder* AssignEmptyLoadComponentHandle(NativeHandleHolder* h)
     {
         *(long*)h = 0L;
         // Assigning empty zeroes the 8-byte pointer slot without releasing what it held; whatever
@@ -549,7 +549,7 @@ internal partial class Module1
     //      LoadComponent*,
     //      unsigned int )
     //
-    internal static unsafe void* gdh(LoadComponent* h, uint A_0)
+    internal static unsafe void* DestroyLoadComponent(LoadComponent* h, uint A_0)
     {
         // The destructor body runs first; the memory is released afterwards only when bit 0 of the
         // flag is set.
@@ -612,7 +612,7 @@ internal partial class Module1
     //      ModifyConnectionParametersServiceData*,
     //      unsigned int )
     //
-    internal static unsafe void* gds(ModifyConnectionParametersServiceData* h, uint A_0)
+    internal static unsafe void* DestroyModifyConnectionParametersServiceData(ModifyConnectionParametersServiceData* h, uint A_0)
     {
         // The object is destroyed first and then, if bit 0 is set, its 48-byte block is freed.
         htn(h);
@@ -640,7 +640,7 @@ internal partial class Module1
     //      GNode**,
     //      ManagedProxyToNativeParameter const* )
     //
-    internal static unsafe void gdv(Autodesk.Revit.Proxy.DB.GeometryObjectProxy managedObj, GNode** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void GeometryObjectToNative(Autodesk.Revit.Proxy.DB.GeometryObjectProxy managedObj, GNode** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (managedObj == null)
         {
@@ -668,7 +668,7 @@ internal partial class Module1
     //      Trf**,
     //      ManagedProxyToNativeParameter const* )
     //
-    internal static unsafe void gdw(Autodesk.Revit.Proxy.DB.TransformProxy managedObj, Trf** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void TransformToNative(Autodesk.Revit.Proxy.DB.TransformProxy managedObj, Trf** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (managedObj == null)
         {
@@ -695,7 +695,7 @@ internal partial class Module1
     //      SteelConnectionsServiceData*,
     //      unsigned int )
     //
-    internal static unsafe void* gdx(SteelConnectionsServiceData* h, uint A_0)
+    internal static unsafe void* DestroySteelConnectionsServiceData(SteelConnectionsServiceData* h, uint A_0)
     {
         // Same pattern as the other deleting destructors: destroy, then free 48 bytes only when
         // bit 0 of the flag is set.
@@ -712,7 +712,7 @@ internal partial class Module1
     // SteelConnectionsServiceDataHandle* __cdecl operator assign(
     //      SteelConnectionsServiceDataHandle* )
     //
-    internal static unsafe NativeCounterHandle* gdy(NativeCounterHandle* h)
+    internal static unsafe NativeCounterHandle* AssignEmptySteelConnectionsServiceDataHandle(NativeCounterHandle* h)
     {
         *(long*)h = 0L;
         // The 8-byte handle slot is zeroed without releasing what it held.
@@ -723,7 +723,7 @@ internal partial class Module1
     // StructuralConnectionTypeHandle* __cdecl operator assign(
     //      StructuralConnectionTypeHandle* )
     //
-    internal static unsafe NativeRefHandle* geb(NativeRefHandle* h)
+    internal static unsafe NativeRefHandle* AssignEmptyStructuralConnectionTypeHandle(NativeRefHandle* h)
     {
         *(long*)h = 0L;
         // The handle pointer slot is cleared to 0 and the same handle is returned for chaining.
@@ -735,7 +735,7 @@ internal partial class Module1
     //      StructuralConnectionTypeInfoData*,
     //      unsigned int )
     //
-    internal static unsafe void* ged(StructuralConnectionTypeInfoData* h, uint A_0)
+    internal static unsafe void* DestroyStructuralConnectionTypeInfoData(StructuralConnectionTypeInfoData* h, uint A_0)
     {
         // After the destructor runs, the 80-byte block is freed only if bit 0 of the flag is set.
         htp(h);
@@ -752,11 +752,11 @@ internal partial class Module1
     //      StructuralConnectionMatchType*,
     //      Autodesk::Revit::Proxy::DB::Structure::StructuralConnectionMatchTypeProxy^* )
     //
-    internal static unsafe void lue(StructuralConnectionMatchType* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionMatchTypeProxy managedObj)
+    internal static unsafe void StructuralConnectionMatchTypeToManaged(StructuralConnectionMatchType* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionMatchTypeProxy managedObj)
     {
-        // Conversion is delegated straight to gef with the same by-reference output, so null
-        // handling is whatever gef does.
-        gef(nativeObj, ref managedObj);
+        // Conversion is delegated straight to CopyStructuralConnectionMatchTypeToManaged with the
+        // same by-reference output, so null handling is whatever that does.
+        CopyStructuralConnectionMatchTypeToManaged(nativeObj, ref managedObj);
     }
     
     //
@@ -765,7 +765,7 @@ internal partial class Module1
     //      StructuralConnectionMatchType**,
     //      ManagedProxyToNativeParameter const* )
     //
-    internal static unsafe void geg(Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionMatchTypeProxy managedObj, StructuralConnectionMatchType** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void StructuralConnectionMatchTypeToNative(Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionMatchTypeProxy managedObj, StructuralConnectionMatchType** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (managedObj == null)
         {
@@ -792,7 +792,7 @@ internal partial class Module1
     //      StructuralConnectionMatchType*,
     //      unsigned int )
     //
-    internal static unsafe void* gei(StructuralConnectionMatchType* h, uint A_0)
+    internal static unsafe void* DestroyStructuralConnectionMatchType(StructuralConnectionMatchType* h, uint A_0)
     {
         // The 24-byte block is freed only when bit 0 of the flag is set, after the destructor body
         // has run.
@@ -810,7 +810,7 @@ internal partial class Module1
     //      StructuralConnectionsProviderData*,
     //      unsigned int )
     //
-    internal static unsafe void* gem(StructuralConnectionsProviderData* h, uint A_0)
+    internal static unsafe void* DestroyStructuralConnectionsProviderData(StructuralConnectionsProviderData* h, uint A_0)
     {
         // The destructor runs before the 40-byte block is freed, and the free happens only with
         // bit 0 set.
@@ -828,7 +828,7 @@ internal partial class Module1
     //      StructuralConnectionsProviderRegistry*,
     //      unsigned int )
     //
-    internal static unsafe void* geq(StructuralConnectionsProviderRegistry* h, uint A_0)
+    internal static unsafe void* DestroyStructuralConnectionsProviderRegistry(StructuralConnectionsProviderRegistry* h, uint A_0)
     {
         // The registry is destroyed first; its 32-byte block is freed only when bit 0 of the flag
         // is set.
@@ -847,7 +847,7 @@ internal partial class Module1
     //      ControlledConstDocAccess**,
     //      ManagedProxyToNativeParameter const* )
     //
-    internal static unsafe void ges(Autodesk.Revit.Proxy.DB.DocumentProxy managedObj, ControlledConstDocAccess** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void ControlledConstDocAccessToNative(Autodesk.Revit.Proxy.DB.DocumentProxy managedObj, ControlledConstDocAccess** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         // A null document follows the same option rules as the other converters and raises an
         // argument-null error unless ReturnNullIfNotExist is set.
