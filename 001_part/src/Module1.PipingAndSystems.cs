@@ -303,18 +303,18 @@ else
     }
 
     /// <summary>
-    /// Runs the destructor, then frees the memory only when bit 1 of A_0 is set. When bit 1 is set,
+    /// Runs the destructor, then frees the memory only when bit 1 of flags is set. When bit 1 is set,
     /// bit 4 selects the allocator: with bit 4 clear the memory goes to
     /// DeallocMEPCalculationServerInfo, and with it set it goes to the sized delete. For example,
-    /// A_0 = 0 destroys without freeing, 1 destroys and deallocates, and 5 destroys and calls
+    /// flags = 0 destroys without freeing, 1 destroys and deallocates, and 5 destroys and calls
     /// delete. The returned pointer is h, which is dangling whenever bit 1 was set.
     /// </summary>
-    internal static unsafe void* DeleteMepCalculationInfo(MEPCalculationServerInfo* h, uint A_0)
+    internal static unsafe void* DeleteMepCalculationInfo(MEPCalculationServerInfo* h, uint flags)
     {
 MEPCalculationServerInfoDtor(h);
-if (((A_0 & 1u) != 0u))
+if (((flags & 1u) != 0u))
 {
-if ((((A_0 & 4u) == 0u)))
+if ((((flags & 4u) == 0u)))
 {
 // Both branches must free through the same allocator that created the object. Mixing the pool
 // deallocator and sized delete corrupts the heap.
@@ -473,13 +473,13 @@ managedObj = new Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryConnect
     }
 
     /// <summary>
-    /// Always destroys the object. The memory is released by sized delete only when bit 1 of A_0 is
+    /// Always destroys the object. The memory is released by sized delete only when bit 1 of flags is
     /// set, and there is no alternate deallocator path. The size must match the native allocation.
     /// </summary>
-    internal static unsafe void* DeletePipeFittingConnectorData(PipeFittingAndAccessoryConnectorData* h, uint A_0)
+    internal static unsafe void* DeletePipeFittingConnectorData(PipeFittingAndAccessoryConnectorData* h, uint flags)
     {
 PipeFittingAndAccessoryConnectorDataDtor(h);
-if (((A_0 & 1u) != 0u))
+if (((flags & 1u) != 0u))
 {
 delete(((void*) (h)), ((ulong) (208u)));
 }
@@ -487,12 +487,12 @@ return ((void*) (h));
     }
 
     /// <summary>
-    /// Always destroys the object. It frees with sized delete only when bit 1 of A_0 is set.
+    /// Always destroys the object. It frees with sized delete only when bit 1 of flags is set.
     /// </summary>
-    internal static unsafe void* DeletePipeFittingData(PipeFittingAndAccessoryData* h, uint A_0)
+    internal static unsafe void* DeletePipeFittingData(PipeFittingAndAccessoryData* h, uint flags)
     {
 PipeFittingAndAccessoryDataDtor(h);
-if (((A_0 & 1u) != 0u))
+if (((flags & 1u) != 0u))
 {
 delete(((void*) (h)), ((ulong) (104u)));
 }
@@ -535,12 +535,12 @@ managedObj = new Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryPressur
     }
 
     /// <summary>
-    /// Always destroys the object. It frees with sized delete only when bit 1 of A_0 is set.
+    /// Always destroys the object. It frees with sized delete only when bit 1 of flags is set.
     /// </summary>
-    internal static unsafe void* DeletePipeFittingPressureDropItem(PipeFittingAndAccessoryPressureDropItem* h, uint A_0)
+    internal static unsafe void* DeletePipeFittingPressureDropItem(PipeFittingAndAccessoryPressureDropItem* h, uint flags)
     {
 PipeFittingAndAccessoryPressureDropItemDtor(h);
-if (((A_0 & 1u) != 0u))
+if (((flags & 1u) != 0u))
 {
 delete(((void*) (h)), ((ulong) (40u)));
 }
@@ -548,12 +548,12 @@ return ((void*) (h));
     }
 
     /// <summary>
-    /// Always destroys the object. It frees with sized delete only when bit 1 of A_0 is set.
+    /// Always destroys the object. It frees with sized delete only when bit 1 of flags is set.
     /// </summary>
-    internal static unsafe void* DeletePipeFittingPressureDropData(PipeFittingAndAccessoryPressureDropData* h, uint A_0)
+    internal static unsafe void* DeletePipeFittingPressureDropData(PipeFittingAndAccessoryPressureDropData* h, uint flags)
     {
 PipeFittingAndAccessoryPressureDropDataDtor(h);
-if (((A_0 & 1u) != 0u))
+if (((flags & 1u) != 0u))
 {
 delete(((void*) (h)), ((ulong) (56u)));
 }
@@ -561,12 +561,12 @@ return ((void*) (h));
     }
 
     /// <summary>
-    /// Always destroys the object. It frees with sized delete only when bit 1 of A_0 is set.
+    /// Always destroys the object. It frees with sized delete only when bit 1 of flags is set.
     /// </summary>
-    internal static unsafe void* DeletePipePlumbingFixtureFlowData(PipePlumbingFixtureFlowData* h, uint A_0)
+    internal static unsafe void* DeletePipePlumbingFixtureFlowData(PipePlumbingFixtureFlowData* h, uint flags)
     {
 PipePlumbingFixtureFlowDataDtor(h);
-if (((A_0 & 1u) != 0u))
+if (((flags & 1u) != 0u))
 {
 delete(((void*) (h)), ((ulong) (64u)));
 }
@@ -574,12 +574,12 @@ return ((void*) (h));
     }
 
     /// <summary>
-    /// Always destroys the object. It frees with sized delete only when bit 1 of A_0 is set.
+    /// Always destroys the object. It frees with sized delete only when bit 1 of flags is set.
     /// </summary>
-    internal static unsafe void* DeletePipePressureDropData(PipePressureDropData* h, uint A_0)
+    internal static unsafe void* DeletePipePressureDropData(PipePressureDropData* h, uint flags)
     {
 PipePressureDropDataDtor(h);
-if (((A_0 & 1u) != 0u))
+if (((flags & 1u) != 0u))
 {
 delete(((void*) (h)), ((ulong) (168u)));
 }
@@ -637,12 +637,12 @@ return new Autodesk.Revit.Proxy.DB.Mechanical.DuctSettingsProxy(pNativeObj, owne
     }
 
     /// <summary>
-    /// Always destroys the object. It frees with sized delete only when bit 1 of A_0 is set.
+    /// Always destroys the object. It frees with sized delete only when bit 1 of flags is set.
     /// </summary>
-    internal static unsafe void* DeleteDuctSizeIterator(DuctSizeIterator* h, uint A_0)
+    internal static unsafe void* DeleteDuctSizeIterator(DuctSizeIterator* h, uint flags)
     {
 DuctSizeIteratorDtor(h);
-if (((A_0 & 1u) != 0u))
+if (((flags & 1u) != 0u))
 {
 delete(((void*) (h)), ((ulong) (32u)));
 }
@@ -653,12 +653,12 @@ return ((void*) (h));
     /// Uses the same flag rules as DeleteMepCalculationInfo. Bit 1 frees the memory, and bit 4
     /// picks sized delete over DeallocRbsDuctSizes.
     /// </summary>
-    internal static unsafe void* DeleteRbsDuctSizes(RbsDuctSizes* h, uint A_0)
+    internal static unsafe void* DeleteRbsDuctSizes(RbsDuctSizes* h, uint flags)
     {
 RbsDuctSizesDtor(h);
-if (((A_0 & 1u) != 0u))
+if (((flags & 1u) != 0u))
 {
-if ((((A_0 & 4u) == 0u)))
+if ((((flags & 4u) == 0u)))
 {
 DeallocRbsDuctSizes(((void*) (h)));
 }
@@ -671,12 +671,12 @@ return ((void*) (h));
     }
 
     /// <summary>
-    /// Always destroys the object. It frees with sized delete only when bit 1 of A_0 is set.
+    /// Always destroys the object. It frees with sized delete only when bit 1 of flags is set.
     /// </summary>
-    internal static unsafe void* DeleteDuctSizeSettingIterator(DuctSizeSettingIterator* h, uint A_0)
+    internal static unsafe void* DeleteDuctSizeSettingIterator(DuctSizeSettingIterator* h, uint flags)
     {
 DuctSizeSettingIteratorDtor(h);
-if (((A_0 & 1u) != 0u))
+if (((flags & 1u) != 0u))
 {
 delete(((void*) (h)), ((ulong) (32u)));
 }
@@ -776,12 +776,12 @@ else
     }
 
     /// <summary>
-    /// Always destroys the object. It frees with sized delete only when bit 1 of A_0 is set.
+    /// Always destroys the object. It frees with sized delete only when bit 1 of flags is set.
     /// </summary>
-    internal static unsafe void* DeleteFluidTemperatureSetIterator(FluidTemperatureSetIterator* h, uint A_0)
+    internal static unsafe void* DeleteFluidTemperatureSetIterator(FluidTemperatureSetIterator* h, uint flags)
     {
 FluidTemperatureSetIteratorDtor(h);
-if (((A_0 & 1u) != 0u))
+if (((flags & 1u) != 0u))
 {
 delete(((void*) (h)), ((ulong) (32u)));
 }
@@ -792,12 +792,12 @@ return ((void*) (h));
     /// Uses the same flag rules as DeleteMepCalculationInfo. Bit 1 frees the memory, and bit 4
     /// picks sized delete over DeallocRbsFluidTemperature.
     /// </summary>
-    internal static unsafe void* DeleteRbsFluidTemperature(RbsFluidTemperature* h, uint A_0)
+    internal static unsafe void* DeleteRbsFluidTemperature(RbsFluidTemperature* h, uint flags)
     {
 RbsFluidTemperatureDtor(h);
-if (((A_0 & 1u) != 0u))
+if (((flags & 1u) != 0u))
 {
-if ((((A_0 & 4u) == 0u)))
+if ((((flags & 4u) == 0u)))
 {
 DeallocRbsFluidTemperature(((void*) (h)));
 }

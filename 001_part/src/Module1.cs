@@ -9,16 +9,16 @@ using Autodesk.Revit.Proxy.Exceptions;
 internal partial class Module1
 {
     /// <summary>
-    /// Tears down a native iterator. Bit 0 of A_0 decides whether the memory is also freed after
+    /// Tears down a native iterator. Bit 0 of flags decides whether the memory is also freed after
     /// destruction; when that bit is clear, only the destructor runs and the storage stays with the
     /// caller. The pointer is returned unchanged in both cases.
     /// </summary>
-    internal static unsafe void* DestroyCableTraySizeIterator(CableTraySizeIterator* h, uint A_0)
+    internal static unsafe void* DestroyCableTraySizeIterator(CableTraySizeIterator* h, uint flags)
     {
         // Destruction always runs first, whatever the flags say, so members are released before
         // any memory is given back.
         DestructCableTraySizeIterator(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             // The 32 passed here is the byte size of the block being freed. It has to match the
             // size of the native type, or the sized delete releases the wrong amount.
@@ -119,12 +119,12 @@ internal partial class Module1
 
     /// <summary>
     /// This has the same shape as the other iterator destroyers: destruct first, then free 32 bytes
-    /// if bit 0 of A_0 is set.
+    /// if bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* DestroyConduitSizeSettingIterator(ConduitSizeSettingIterator* h, uint A_0)
+    internal static unsafe void* DestroyConduitSizeSettingIterator(ConduitSizeSettingIterator* h, uint flags)
     {
         DestructConduitSizeSettingIterator(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)h, 32L);
         }
@@ -139,18 +139,18 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Bit 0 of A_0 asks for the memory to be released. Bit 2 then picks how: when bit 2 is clear,
-    /// FreeConduitSize is used; when it is set, a sized delete of 40 bytes is used. With A_0 equal
-    /// to 1 the Free routine runs, and with A_0 equal to 5 the sized delete runs.
+    /// Bit 0 of flags asks for the memory to be released. Bit 2 then picks how: when bit 2 is clear,
+    /// FreeConduitSize is used; when it is set, a sized delete of 40 bytes is used. With flags equal
+    /// to 1 the Free routine runs, and with flags equal to 5 the sized delete runs.
     /// </summary>
-    internal static unsafe void* DestroyConduitSize(ConduitSize* h, uint A_0)
+    internal static unsafe void* DestroyConduitSize(ConduitSize* h, uint flags)
     {
         DestructConduitSize(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             // The two release paths cannot be swapped, because each one has to match the way the
             // block was allocated.
-            if ((A_0 & 4) == 0)
+            if ((flags & 4) == 0)
             {
                 FreeConduitSize(h);
             }
@@ -164,12 +164,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Destruct first, then free 32 bytes only when bit 0 of A_0 is set.
+    /// Destruct first, then free 32 bytes only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* DestroyConduitSizeIterator(ConduitSizeIterator* h, uint A_0)
+    internal static unsafe void* DestroyConduitSizeIterator(ConduitSizeIterator* h, uint flags)
     {
         DestructConduitSizeIterator(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)h, 32L);
         }
@@ -181,12 +181,12 @@ internal partial class Module1
     /// This uses the same two-bit scheme as DestroyConduitSize, with a sized delete of 32 bytes
     /// when bit 2 is set.
     /// </summary>
-    internal static unsafe void* DestroyConduitSizeSet(ConduitSizeSet* h, uint A_0)
+    internal static unsafe void* DestroyConduitSizeSet(ConduitSizeSet* h, uint flags)
     {
         DestructConduitSizeSet(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
-            if ((A_0 & 4) == 0)
+            if ((flags & 4) == 0)
             {
                 FreeConduitSizeSet(h);
             }
@@ -266,12 +266,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The destructor always runs; the 80-byte block is freed only when bit 0 of A_0 is set.
+    /// The destructor always runs; the 80-byte block is freed only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* DestroyDesignToFabricationConverter(DesignToFabricationConverter* h, uint A_0)
+    internal static unsafe void* DestroyDesignToFabricationConverter(DesignToFabricationConverter* h, uint flags)
     {
         DestructDesignToFabricationConverter(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)h, 80L);
         }
@@ -330,13 +330,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The 208-byte block is freed only when bit 0 of A_0 is set; otherwise only the destructor
+    /// The 208-byte block is freed only when bit 0 of flags is set; otherwise only the destructor
     /// runs.
     /// </summary>
-    internal static unsafe void* DestroyDuctFittingConnectorData(DuctFittingAndAccessoryConnectorData* h, uint A_0)
+    internal static unsafe void* DestroyDuctFittingConnectorData(DuctFittingAndAccessoryConnectorData* h, uint flags)
     {
         DestructDuctFittingConnectorData(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)h, 208L);
         }
@@ -345,12 +345,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The 88-byte block is freed only when bit 0 of A_0 is set.
+    /// The 88-byte block is freed only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* DestroyDuctFittingAccessoryData(DuctFittingAndAccessoryData* h, uint A_0)
+    internal static unsafe void* DestroyDuctFittingAccessoryData(DuctFittingAndAccessoryData* h, uint flags)
     {
         DestructDuctFittingAccessoryData(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)h, 88L);
         }
@@ -393,12 +393,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The 40-byte block is freed only when bit 0 of A_0 is set.
+    /// The 40-byte block is freed only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* DestroyDuctFittingPressureDropItem(DuctFittingAndAccessoryPressureDropItem* h, uint A_0)
+    internal static unsafe void* DestroyDuctFittingPressureDropItem(DuctFittingAndAccessoryPressureDropItem* h, uint flags)
     {
         DestructDuctFittingPressureDropItem(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)h, 40L);
         }
@@ -407,12 +407,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The 56-byte block is freed only when bit 0 of A_0 is set.
+    /// The 56-byte block is freed only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* DestroyDuctFittingPressureDropData(DuctFittingAndAccessoryPressureDropData* h, uint A_0)
+    internal static unsafe void* DestroyDuctFittingPressureDropData(DuctFittingAndAccessoryPressureDropData* h, uint flags)
     {
         DestructDuctFittingPressureDropData(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)h, 56L);
         }
@@ -465,12 +465,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The 160-byte block is freed only when bit 0 of A_0 is set.
+    /// The 160-byte block is freed only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* DestroyDuctPressureDropData(DuctPressureDropData* h, uint A_0)
+    internal static unsafe void* DestroyDuctPressureDropData(DuctPressureDropData* h, uint flags)
     {
         DestructDuctPressureDropData(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)h, 160L);
         }
@@ -569,12 +569,12 @@ internal partial class Module1
     /// This uses the same two-bit scheme, with a sized delete of 24 bytes when bit 2 is set and
     /// FreeElectricalDemandFactorValue otherwise.
     /// </summary>
-    internal static unsafe void* DestroyElectricalDemandFactorValue(ElectricalDemandFactorValue* h, uint A_0)
+    internal static unsafe void* DestroyElectricalDemandFactorValue(ElectricalDemandFactorValue* h, uint flags)
     {
         DestructElectricalDemandFactorValue(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
-            if ((A_0 & 4) == 0)
+            if ((flags & 4) == 0)
             {
                 FreeElectricalDemandFactorValue(h);
             }
@@ -714,12 +714,12 @@ internal partial class Module1
     /// <summary>
     /// This uses the same two-bit scheme, with a sized delete of 128 bytes on the bit-2 path.
     /// </summary>
-    internal static unsafe void* DestroyFabricationConfigurationInfo(FabricationConfigurationInfo* h, uint A_0)
+    internal static unsafe void* DestroyFabricationConfigurationInfo(FabricationConfigurationInfo* h, uint flags)
     {
         DestructFabricationConfigurationInfo(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
-            if ((A_0 & 4) == 0)
+            if ((flags & 4) == 0)
             {
                 FreeFabricationConfigurationInfo(h);
             }
@@ -733,12 +733,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The 32-byte block is freed only when bit 0 of A_0 is set.
+    /// The 32-byte block is freed only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* DestroyConnectionValidationWarning(ConnectionValidationWarning* h, uint A_0)
+    internal static unsafe void* DestroyConnectionValidationWarning(ConnectionValidationWarning* h, uint flags)
     {
         DestructConnectionValidationWarning(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)h, 32L);
         }
@@ -747,12 +747,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The 24-byte block is freed only when bit 0 of A_0 is set.
+    /// The 24-byte block is freed only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* DestroyConnectionValidationInfo(ConnectionValidationInfo* h, uint A_0)
+    internal static unsafe void* DestroyConnectionValidationInfo(ConnectionValidationInfo* h, uint flags)
     {
         DestructConnectionValidationInfo(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)h, 24L);
         }
@@ -761,12 +761,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The 56-byte block is freed only when bit 0 of A_0 is set.
+    /// The 56-byte block is freed only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* DestroyConfigurationReloadInfo(ConfigurationReloadInfo* h, uint A_0)
+    internal static unsafe void* DestroyConfigurationReloadInfo(ConfigurationReloadInfo* h, uint flags)
     {
         DestructConfigurationReloadInfo(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)h, 56L);
         }
@@ -783,12 +783,12 @@ internal partial class Module1
     /// <summary>
     /// This uses the same two-bit scheme, with a sized delete of 104 bytes on the bit-2 path.
     /// </summary>
-    internal static unsafe void* DestroyFabricationDim(FabricationDim* h, uint A_0)
+    internal static unsafe void* DestroyFabricationDim(FabricationDim* h, uint flags)
     {
         DestructFabricationDim(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
-            if ((A_0 & 4) == 0)
+            if ((flags & 4) == 0)
             {
                 FreeFabricationDim(h);
             }
@@ -873,12 +873,12 @@ internal partial class Module1
     /// <summary>
     /// This uses the same two-bit scheme, with a sized delete of 88 bytes on the bit-2 path.
     /// </summary>
-    internal static unsafe void* DestroyFabricationHostedInfo(FabricationHostedInfo* h, uint A_0)
+    internal static unsafe void* DestroyFabricationHostedInfo(FabricationHostedInfo* h, uint flags)
     {
         DestructFabricationHostedInfo(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
-            if ((A_0 & 4) == 0)
+            if ((flags & 4) == 0)
             {
                 FreeFabricationHostedInfo(h);
             }
@@ -1022,12 +1022,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The 64-byte block is freed only when bit 0 of A_0 is set.
+    /// The 64-byte block is freed only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* DestroyFabricationPartRouteEnd(FabricationPartRouteEnd* h, uint A_0)
+    internal static unsafe void* DestroyFabricationPartRouteEnd(FabricationPartRouteEnd* h, uint flags)
     {
         DestructFabricationPartRouteEnd(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)h, 64L);
         }
@@ -1076,12 +1076,12 @@ internal partial class Module1
     /// <summary>
     /// This uses the same two-bit scheme, with a sized delete of 40 bytes on the bit-2 path.
     /// </summary>
-    internal static unsafe void* DestroyFabricationRodInfo(FabricationRodInfo* h, uint A_0)
+    internal static unsafe void* DestroyFabricationRodInfo(FabricationRodInfo* h, uint flags)
     {
         DestructFabricationRodInfo(h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
-            if ((A_0 & 4) == 0)
+            if ((flags & 4) == 0)
             {
                 FreeFabricationRodInfo(h);
             }

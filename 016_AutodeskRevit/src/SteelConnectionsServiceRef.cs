@@ -48,8 +48,8 @@ namespace Autodesk.Revit {
     /// either path.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if (A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if (disposing)
       {
         deleteWeakPointer();
       }

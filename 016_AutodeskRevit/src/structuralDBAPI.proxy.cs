@@ -264,7 +264,7 @@ internal partial class Module1
     // char const* __cdecl stdext::event(
     //      unsigned short const*const )
     //
-    internal static unsafe sbyte* EventName(void* A_0)
+    internal static unsafe sbyte* EventName(void* text)
     {
         return default(sbyte*);
     }
@@ -339,7 +339,7 @@ internal partial class Module1
     //      void* _Where,
     //      void* _Where )
     //
-    internal static unsafe void delete(void* A_0, void* A_1)
+    internal static unsafe void delete(void* p, void* place)
     {
         
     }
@@ -549,14 +549,14 @@ internal partial class Module1
     //      LoadComponent*,
     //      unsigned int )
     //
-    internal static unsafe void* DestroyLoadComponent(LoadComponent* h, uint A_0)
+    internal static unsafe void* DestroyLoadComponent(LoadComponent* h, uint flags)
     {
         // The destructor body runs first; the memory is released afterwards only when bit 0 of the
         // flag is set.
         inv(h);
         // Bit 0 of the flag marks a heap object: with it set, the 16 bytes are freed here; with it
         // clear, the destructor runs but the storage stays, as for stack or embedded objects.
-        if ((A_0 & 1U) != 0)
+        if ((flags & 1U) != 0)
         {
             // The size passed to delete must match the allocated object size, 16 bytes here.
             delete((void*)h, 16UL);
@@ -612,11 +612,11 @@ internal partial class Module1
     //      ModifyConnectionParametersServiceData*,
     //      unsigned int )
     //
-    internal static unsafe void* DestroyModifyConnectionParametersServiceData(ModifyConnectionParametersServiceData* h, uint A_0)
+    internal static unsafe void* DestroyModifyConnectionParametersServiceData(ModifyConnectionParametersServiceData* h, uint flags)
     {
         // The object is destroyed first and then, if bit 0 is set, its 48-byte block is freed.
         htn(h);
-        if ((A_0 & 1U) != 0)
+        if ((flags & 1U) != 0)
         {
             delete((void*)h, 48UL);
         }
@@ -695,12 +695,12 @@ internal partial class Module1
     //      SteelConnectionsServiceData*,
     //      unsigned int )
     //
-    internal static unsafe void* DestroySteelConnectionsServiceData(SteelConnectionsServiceData* h, uint A_0)
+    internal static unsafe void* DestroySteelConnectionsServiceData(SteelConnectionsServiceData* h, uint flags)
     {
         // Same pattern as the other deleting destructors: destroy, then free 48 bytes only when
         // bit 0 of the flag is set.
         hto(h);
-        if ((A_0 & 1U) != 0)
+        if ((flags & 1U) != 0)
         {
             delete((void*)h, 48UL);
         }
@@ -735,11 +735,11 @@ internal partial class Module1
     //      StructuralConnectionTypeInfoData*,
     //      unsigned int )
     //
-    internal static unsafe void* DestroyStructuralConnectionTypeInfoData(StructuralConnectionTypeInfoData* h, uint A_0)
+    internal static unsafe void* DestroyStructuralConnectionTypeInfoData(StructuralConnectionTypeInfoData* h, uint flags)
     {
         // After the destructor runs, the 80-byte block is freed only if bit 0 of the flag is set.
         htp(h);
-        if ((A_0 & 1U) != 0)
+        if ((flags & 1U) != 0)
         {
             delete((void*)h, 80UL);
         }
@@ -792,12 +792,12 @@ internal partial class Module1
     //      StructuralConnectionMatchType*,
     //      unsigned int )
     //
-    internal static unsafe void* DestroyStructuralConnectionMatchType(StructuralConnectionMatchType* h, uint A_0)
+    internal static unsafe void* DestroyStructuralConnectionMatchType(StructuralConnectionMatchType* h, uint flags)
     {
         // The 24-byte block is freed only when bit 0 of the flag is set, after the destructor body
         // has run.
         htq(h);
-        if ((A_0 & 1U) != 0)
+        if ((flags & 1U) != 0)
         {
             delete((void*)h, 24UL);
         }
@@ -810,12 +810,12 @@ internal partial class Module1
     //      StructuralConnectionsProviderData*,
     //      unsigned int )
     //
-    internal static unsafe void* DestroyStructuralConnectionsProviderData(StructuralConnectionsProviderData* h, uint A_0)
+    internal static unsafe void* DestroyStructuralConnectionsProviderData(StructuralConnectionsProviderData* h, uint flags)
     {
         // The destructor runs before the 40-byte block is freed, and the free happens only with
         // bit 0 set.
         htr(h);
-        if ((A_0 & 1U) != 0)
+        if ((flags & 1U) != 0)
         {
             delete((void*)h, 40UL);
         }
@@ -828,12 +828,12 @@ internal partial class Module1
     //      StructuralConnectionsProviderRegistry*,
     //      unsigned int )
     //
-    internal static unsafe void* DestroyStructuralConnectionsProviderRegistry(StructuralConnectionsProviderRegistry* h, uint A_0)
+    internal static unsafe void* DestroyStructuralConnectionsProviderRegistry(StructuralConnectionsProviderRegistry* h, uint flags)
     {
         // The registry is destroyed first; its 32-byte block is freed only when bit 0 of the flag
         // is set.
         ilw(h);
-        if ((A_0 & 1U) != 0)
+        if ((flags & 1U) != 0)
         {
             delete((void*)h, 32UL);
         }

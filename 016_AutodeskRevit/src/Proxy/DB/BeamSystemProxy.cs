@@ -17,8 +17,8 @@ namespace Autodesk.Revit.Proxy.DB {
     /// The base class is disposed in a finally on both paths.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if (A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if (disposing)
       {
         try
         {

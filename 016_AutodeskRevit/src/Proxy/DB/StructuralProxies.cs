@@ -16,7 +16,7 @@ namespace Autodesk.Revit.Proxy.DB.ExternalService {
   /// Base of the managed wrappers of native external servers; it holds nothing itself.
   /// </summary>
   internal class IExternalServerNativeWrapper : IDisposable {
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {}
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {}
 
     public void Dispose() {
       Dispose(true);

@@ -15,8 +15,8 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
     /// cannot leak the base's resources.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if (A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if (disposing)
       {
         try
         {

@@ -14,8 +14,8 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
     /// The base class is always disposed, whether or not the hook throws.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if (A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if (disposing)
       {
         try
         {

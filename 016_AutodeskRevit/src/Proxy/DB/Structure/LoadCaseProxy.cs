@@ -16,8 +16,8 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
     /// The finally guarantees the base class is disposed even if an override throws.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if (A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if (disposing)
       {
         try
         {

@@ -65,8 +65,8 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
     internal unsafe LoadComponent* getNativeObjectAsLoadComponent() { return getNativeObject(); }
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if (A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }

@@ -67,8 +67,8 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
     /// finalizer it may already have been finalized.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if (A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if (disposing)
       {
         // The finally ensures the weak link is released even if freeing the owned object throws.
         try
