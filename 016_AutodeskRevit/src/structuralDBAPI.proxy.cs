@@ -314,7 +314,7 @@ internal partial class Module1
     //      char const* const _Filename,
     //      int _LineNumber )
     //
-    internal static unsafe void delete(void* p, sbyte* __unnamed001, int __unnamed002)
+    internal static unsafe void delete(void* p, sbyte* lpszFileName, int nLine)
     {
         // The file and line arguments are ignored on release; only the pointer matters.
         iqy(p);
@@ -326,7 +326,7 @@ internal partial class Module1
     //      unsigned long long,
     //      void* _Where )
     //
-    internal static unsafe void* @new(ulong __unnamed000, void* p)
+    internal static unsafe void* @new(ulong nSize, void* p)
     {
         // Placement new allocates nothing and hands back the caller's storage, so the size
         // argument is unused.
@@ -349,7 +349,7 @@ internal partial class Module1
     //      void*,
     //      WithFill* )
     //
-    internal static unsafe void delete(void* p, WithFill* __unnamed001)
+    internal static unsafe void delete(void* p, WithFill* fill)
     {
         iqy(p);
     }
