@@ -106,7 +106,7 @@ namespace Server
             }
 
             // The XPath is built by concatenation, so Parent must be a valid element path; an
-            // empty Parent selects nothing.
+            // empty Parent leaves an invalid path, and SelectSingleNode throws an XPathException.
             XmlNode xn = doc.SelectSingleNode("GARoot/" + attribute.Parent);
             // Name becomes the element tag, so it must be a valid XML name or CreateElement
             // throws.
