@@ -142,9 +142,8 @@ namespace SyteVik.GjModel
         }
 
         /// <summary>
-        /// The points are copied by reference, so after this call both elements share the same PDir
-        /// and insertPoint2d objects. A change to one point shows in the other until a new point is
-        /// assigned.
+        /// Point2D is a struct, so assigning PDir and insertPoint2d copies their values; the two
+        /// elements share no point afterwards.
         /// </summary>
         public override void AssignFrom(DataPacket sou)
         {

@@ -117,9 +117,8 @@ namespace SyteVik.GjModel
             GrpElement.ReadXMLValue(node, "LineDir", ref _LineDir);
         }
         /// <summary>
-        /// Jm is copied into the existing object, but InsertPoint and LineDir are assigned by
-        /// reference. After the copy, both elements share those point objects, and a change through
-        /// one shows in the other.
+        /// Jm is copied into the existing object; InsertPoint and LineDir are Point2D structs, so
+        /// assigning them copies their values and the two elements share no point.
         /// </summary>
         public override void AssignFrom(DataPacket sou)
         {
@@ -133,7 +132,7 @@ namespace SyteVik.GjModel
             this._SegCount = gou._SegCount;
             this._Radius = gou._Radius;
             this._Thickness = gou._Thickness;
-            // Shared reference with the source element, unlike Jm above.
+            // Point2D is a struct: assignment copies the value.
             this._InsertPoint = gou._InsertPoint;
             this._LineDir = gou._LineDir;
         }

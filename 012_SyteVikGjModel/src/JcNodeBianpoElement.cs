@@ -65,8 +65,8 @@ namespace SyteVik.GjModel
                 if (sources != null)
                 {
                     _JM.AssignFrom(sources._JM);
-                    // Dir is a reference copy: afterwards both elements hold the same point
-                    // object, unlike the slope, which is copied into our own instance.
+                    // Dir is a Point2D struct, so assignment copies its value; the slope, a class,
+                    // is copied into our own instance.
                     _Dir = sources._Dir;
                 }
             }

@@ -64,7 +64,7 @@ namespace SyteVik.GjModel
                 if (sources != null)
                 {
                     _Gangjin.AssignFrom(sources._Gangjin);
-                    // The point is shared with the source rather than copied, while the rebar
+                    // The point is a Point2D struct, so assignment copies its value; the rebar
                     // settings are copied into this element's own object.
                     _BzInsertPoint = sources._BzInsertPoint;
                 }

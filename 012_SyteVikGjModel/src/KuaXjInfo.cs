@@ -71,8 +71,7 @@ namespace SyteVik.GjModel {
 			base.AssignFrom(sou);
 			KuaXjInfo sou2=sou as KuaXjInfo;
 			if(sou2!=null) {
-				// The point is assigned directly, so the two records may end up holding the same
-				// point object.
+				// The point is a Point2D struct, so assignment copies its value.
 				this._xjPoint=sou2._xjPoint;
 				this._DJValue=sou2._DJValue;
 				this._FJGJValue=sou2._FJGJValue;

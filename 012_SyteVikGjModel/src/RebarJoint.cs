@@ -171,8 +171,8 @@ namespace SyteVik.GjModel
                 _GujinDef = src._GujinDef ;
                 _OldBarHookCount = src._OldBarHookCount ;
                 _isChangeAll = src._isChangeAll ;
-                // Assigns the source's rectangle reference directly. It is not copied field by
-                // field like the lists.
+                // ARect is a struct, so assignment copies the rectangle; the lists are copied item
+                // by item.
                 _ARect = src._ARect ;
                 _RegionID = src._RegionID ;
                 _OldZhuJmInfo.AssignFrom(src._OldZhuJmInfo) ;

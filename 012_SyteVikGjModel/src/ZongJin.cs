@@ -123,8 +123,8 @@ namespace SyteVik.GjModel
 			if (sou_one != null)
 			{
 				_Typ = sou_one._Typ;
-				// The position is assigned from the source field, not copied through AssignFrom
-				// like the other nested values in these classes.
+				// The position is a Point2D struct, so assignment copies it; the nested class values
+				// in these classes are copied through AssignFrom.
 				_Pos = sou_one._Pos;
 				_Def = sou_one._Def;
 

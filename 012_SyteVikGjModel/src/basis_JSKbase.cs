@@ -110,8 +110,8 @@ namespace SyteVik.GjModel
             _X_xmgj=null;
             _Y_xmgj=null;
             ((SyteVik.Data.DataPacket)_QtGj).Clear();
-            // Clear resets the point in place, but AssignFrom replaces it by assignment, so the
-            // two behave differently for anyone holding the old instance.
+            // The point is a Point2D struct: Clear zeroes it in place and AssignFrom copies the
+            // source's value.
             _RecordFP.Clear();
         }
         /// <summary>
@@ -212,7 +212,7 @@ namespace SyteVik.GjModel
                 _X_xmgj=node._X_xmgj;
                 _Y_xmgj=node._Y_xmgj;
                 ((SyteVik.Data.DataPacket)_QtGj).AssignFrom(node._QtGj);
-                // Plain assignment: this record then shares the source's Point2D instance.
+                // Plain assignment copies the Point2D value.
                 _RecordFP=node._RecordFP;
             }
         }

@@ -293,9 +293,8 @@ namespace SyteVik.GjModel
 				_calcSetting.AssignFrom(souEntity._calcSetting);
 				_TopHeight = souEntity._TopHeight;
 				_Bottom = souEntity._Bottom;
-				// Center and InsertPoint are assigned by reference, unlike MdjXx, calcSetting and
-				// Qtgj, which copy through AssignFrom. After this, editing a point through either
-				// object changes it for both.
+				// Center and InsertPoint are Point2D structs, so assignment copies them; MdjXx,
+				// calcSetting and Qtgj are classes and copy through AssignFrom.
 				_Center = souEntity._Center;
 				_InsertPoint = souEntity._InsertPoint;
 				_mdj = souEntity._mdj;
