@@ -223,7 +223,7 @@ namespace TranToRevit
             // return instance elements, not only types.
             foreach (Element elementType1 in filtertElementTypes)
             {
-                if (string.IsNullOrEmpty(familyName) || (elementType1.get_Parameter(BuiltInParameter.SYMBOL_FAMILY_NAME_PARAM) != null && familyName == elementType1.get_Parameter(BuiltInParameter.SYMBOL_FAMILY_NAME_PARAM).AsString()))
+                if (string.IsNullOrEmpty(familyName) || familyName == elementType1.get_Parameter(BuiltInParameter.SYMBOL_FAMILY_NAME_PARAM)?.AsString())
                 {
                     if (elementType1.Name == typeName)
                     {
