@@ -135,6 +135,19 @@ public class GraphTests
         var doc = new Document();
         doc.XMLDecode(root);
         AssertDrawingFields(doc);
+        Poly poly = At<Poly>(doc, 5);
+        Assert.Equal(new Point2D(2, 2), poly.Vertexs[2].Pos);
+        Assert.Equal(new object[] { 1, 2, new Point2D(1, 1), -90.0, 3 },
+            new object[] { poly.Segs[0].StartId, poly.Segs[0].EndId, poly.Segs[0].Center, poly.Segs[0].SweepAngle, poly.Segs[0].Flag });
+        Saved(doc);
+    }
+
+    [Fact]
+    public void CellTextWithALineBreakRoundTripsThroughAStream()
+    {
+        var read = new GrpCell();
+        read.LoadFromStream(Saved(new GrpCell { Text = "A\r\nB", DefaultText = "C" }));
+        Assert.Equal(new[] { "A\r\nB", "C" }, new[] { read.Text, read.DefaultText });
     }
 
     [Fact]

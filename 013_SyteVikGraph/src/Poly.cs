@@ -99,8 +99,8 @@ namespace SyteVik.Graph
         }
 
         /// <summary>
-        /// Only counts and the flag go to XML. Vertex and segment arrays are kept only by the
-        /// binary stream.
+        /// The counts, the flag and the first VertexCnt and SegCnt items go to XML: the vertices as
+        /// their positions, each segment as six numbers (ids, centre, sweep angle, flag).
         /// </summary>
         public override void XMLEncode(XmlNode node)
         {
@@ -110,8 +110,23 @@ namespace SyteVik.Graph
             WriteXMLValue(node, "VertexCnt", _VertexCnt);
             WriteXMLValue(node, "SegCnt", _SegCnt);
             WriteXMLValue(node, "Filled", _Filled);
+            Point2D[] pos = new Point2D[_VertexCnt];
+            for (int i = 0; i < _VertexCnt; i++)
+                pos[i] = _Vertexs[i].Pos;
+            WriteXMLValue(node, "Vertexs", pos);
+            double[] segs = new double[_SegCnt * 6];
+            for (int i = 0; i < _SegCnt; i++)
+            {
+                Seg2D seg = _Segs[i];
+                new double[] { seg.StartId, seg.EndId, seg.Center.X, seg.Center.Y, seg.SweepAngle, seg.Flag }.CopyTo(segs, i * 6);
+            }
+            WriteXMLValue(node, "Segs", segs);
         }
 
+        /// <summary>
+        /// The arrays are made VertexCnt and SegCnt long, so that a save after the decode writes
+        /// what the counts say.
+        /// </summary>
         public override void XMLDecode(XmlNode node)
         {
             base.XMLDecode(node);
@@ -120,6 +135,19 @@ namespace SyteVik.Graph
             ReadXMLValue(node, "VertexCnt", ref _VertexCnt);
             ReadXMLValue(node, "SegCnt", ref _SegCnt);
             ReadXMLValue(node, "Filled", ref _Filled);
+            Point2D[] pos = new Point2D[0];
+            ReadXMLValue(node, "Vertexs", ref pos);
+            _Vertexs = new Vertex2D[_VertexCnt];
+            for (int i = 0; i < _VertexCnt && i < pos.Length; i++)
+                _Vertexs[i].Pos = pos[i];
+            double[] segs = new double[0];
+            ReadXMLValue(node, "Segs", ref segs);
+            _Segs = new Seg2D[_SegCnt];
+            for (int i = 0; i < _SegCnt && i * 6 + 5 < segs.Length; i++)
+            {
+                int k = i * 6;
+                _Segs[i] = new Seg2D { StartId = (int)segs[k], EndId = (int)segs[k + 1], Center = new Point2D(segs[k + 2], segs[k + 3]), SweepAngle = segs[k + 4], Flag = (int)segs[k + 5] };
+            }
         }
 
         public override void AssignFrom(DataPacket sou)
