@@ -309,8 +309,8 @@ public class GrpCell:DataPacket
                  BinSerial.WriteToStream(stream, _FontName);
                  BinSerial.WriteToStream(stream, _FontSize);
                  // Text and DefaultText are stored as one string joined by a carriage return, e.g.
-                 // "A" and "B" become "A\rB". LoadFromStream splits at the first '\r', so any '\r'
-                 // inside Text would move its tail into DefaultText.
+                 // "A" and "B" become "A\rB". LoadFromStream splits at the last '\r', so Text may
+                 // hold line breaks but DefaultText may not.
                  BinSerial.WriteToStream(stream, _Text + "\r" + _DefaultText);
                  BinSerial.WriteToStream(stream, _Status);
                  BinSerial.WriteToStream(stream, _Points);
@@ -341,9 +341,9 @@ public class GrpCell:DataPacket
                  BinSerial.ReadFromStream(stream, out _FontSize);
                  string ss;
                  BinSerial.ReadFromStream(stream,out ss);
-                 // Everything before the first '\r' is Text and the rest is DefaultText. Null
+                 // Everything before the last '\r' is Text and the rest is DefaultText. Null
                  // values come back as empty strings, because null + "\r" + null is just "\r".
-                 int ii = ss.IndexOf('\r');
+                 int ii = ss.LastIndexOf('\r');
                  _Text = ss.Substring(0,ii);
                  _DefaultText = ss.Substring(ii + 1, ss.Length - ii - 1);
                 
