@@ -20,6 +20,8 @@ public class FileOperIOAccessTests
             Assert.Equal("abc 中文", IOAccess.GetWordText(path));
             IOAccess.WriteFile(path, "again");
             Assert.Equal("again", IOAccess.GetWordText(path));
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Equal("again", IOAccess.GetWordText(path));
         }
     }
 
@@ -144,6 +146,10 @@ public class FileOperEditorTests : IDisposable
         Assert.Equal(ECurrentSate.保存, _editor.CurrentFileType);
 
         _rich.Text = "changed";
+        Dialogs.Answer(() => _editor.New(_rich), "Yes", "Cancel");
+        Assert.Equal("changed", _rich.Text);
+        Assert.Equal(ECurrentSate.保存, _editor.CurrentFileType);
+
         Dialogs.Answer(() => _editor.New(_rich), "No");
         Assert.Equal("", _rich.Text);
         Assert.Equal(ECurrentSate.新建, _editor.CurrentFileType);
@@ -185,7 +191,7 @@ public class FileOperEditorTests : IDisposable
         Assert.False(File.Exists(model));
 
         _editor.CurrentFileType = ECurrentSate.保存;
-        Assert.False(_editor.Save(_rich));
+        Assert.True(_editor.Save(_rich));
         Assert.Equal("to save", File.ReadAllText(model));
         Assert.Equal(ECurrentSate.新建, _editor.CurrentFileType);
         Assert.False(_editor.Save(null));
@@ -210,7 +216,7 @@ public class FileOperEditorTests : IDisposable
 
         _editor.CurrentFileType = ECurrentSate.保存;
         Dialogs.Answer(() => result = _editor.SaveAs(_rich), "Cancel");
-        Assert.True(result);
+        Assert.False(result);
     }
 
     [Fact]

@@ -23,7 +23,7 @@ namespace FileOperSvr
             System.IO.FileInfo Info = new System.IO.FileInfo(filepath);
             long length = Info.Length;
             // Reads the whole file in one call. The cast to int limits this to files under 2 GB.
-            System.IO.FileStream _stream = new System.IO.FileStream(filepath, System.IO.FileMode.Open);
+            System.IO.FileStream _stream = new System.IO.FileStream(filepath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             byte[] by = new byte[length];
             _stream.Read(by, 0, (int)length);
             _stream.Close();
@@ -229,7 +229,9 @@ namespace FileOperSvr
                 }
                 else if(dia == DialogResult.Yes)     
                 {
-                    this.Save(_rich);
+                    // A Save As that is cancelled keeps the text and the state.
+                    if(!this.Save(_rich))
+                        return;
                     if(_rich != null)
                         _rich.Text = IOAccess.GetWordText(Application.StartupPath+"/Templates/NewTmp.txt");
                     _filepath = "";
@@ -269,14 +271,15 @@ namespace FileOperSvr
                 }
                 else if(dia == DialogResult.Yes)     
                 {
-                    Save(_rich);
+                    if(!Save(_rich))
+                        return false;
                 }
                 else if(dia == DialogResult.No)     
                 {                   
                     if(_rich != null)
 						_rich.Text = IOAccess.GetWordText(Application.StartupPath+"/Templates/NewTmp.txt");				
                 }
-				// Every answer except Cancel clears the path and sets 保存 before the dialog, so a
+				// No, and Yes once saved, clear the path and set 保存 before the dialog, so a
 				// later Save with an empty path goes through SaveAs.
 				_filepath = "";
                 _currentFileType = ECurrentSate.保存;
@@ -292,7 +295,8 @@ namespace FileOperSvr
             OpenDialog.FilterIndex = 0;            
             if (OpenDialog.ShowDialog() == DialogResult.OK)
             {
-                _rich.Text = System.IO.File.ReadAllText(OpenDialog.FileName);                       
+                // Save writes plain text in the ANSI code page, as WriteFile does.
+                _rich.Text = System.IO.File.ReadAllText(OpenDialog.FileName, Encoding.Default);                       
                 // A trailing newline is always appended after the loaded text.
                 _rich.AppendText("\n");               
                 _filepath = OpenDialog.FileName;
@@ -319,14 +323,13 @@ namespace FileOperSvr
                     // After writing, the state becomes 新建, so an immediate second Save returns
                     // false.
                     _currentFileType = ECurrentSate.新建;
+                    return true;
                 }
                 else
                 {
                     return SaveAs(_rich);
                 }
             }
-            // A successful write also reaches this line, so this method returns false even after
-            // saving.
             return false;
         }
 
@@ -349,11 +352,10 @@ namespace FileOperSvr
                     _filepath = NewSaveDialog.FileName;
                     // Save runs with the new path while the state is still 保存, so it writes and
                     // then switches to 新建.
-                    this.Save(_rich);
-                    return true;
+                    return this.Save(_rich);
                 }
                 else
-                    return true;                
+                    return false;                
             }
             return false;
         }
