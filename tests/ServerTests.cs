@@ -23,6 +23,8 @@ public class ServerIOAccessTests : IDisposable
         Assert.Null(IOAccess.GetWordText(path));
         IOAccess.WriteFile(path, "abc 中文");
         Assert.Equal("abc 中文", IOAccess.GetWordText(path));
+        using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+            Assert.Equal("abc 中文", IOAccess.GetWordText(path));
         Assert.Throws<IOException>(() => IOAccess.WriteFile(path, "again"));
         Assert.True(IOAccess.DelFile(path));
         Assert.False(IOAccess.DelFile(path));

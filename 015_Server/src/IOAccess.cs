@@ -21,7 +21,7 @@ namespace Server
 
             // The whole file is read into one buffer sized from FileInfo.Length, so the cast to
             // int limits this to files under 2 GB.
-            FileStream streamReader = new FileStream(filepath, FileMode.Open);
+            FileStream streamReader = new FileStream(filepath, FileMode.Open, FileAccess.Read);
             Byte[] file = new byte[filesize];
             streamReader.Read(file, 0, (int)filesize);
             streamReader.Close();
