@@ -61,6 +61,16 @@ public class AnalysisEngineTests
     }
 
     [Fact]
+    public void DomainClearGivesAnUnlistedTypeItsDefault()
+    {
+        DBInfoList list = Fields();
+        list.Add(new DBInfo { Param = "Price", DataType = "decimal" });
+        string code = Generate("C#_Domain V1.6", list, Info());
+        Assert.Contains("_Price        = default(decimal);", code);
+        Assert.Contains("_Addr        .Clear();", code);
+    }
+
+    [Fact]
     public void DomainRecAndListClassesHaveMatchingNamesAndRegions()
     {
         string rec = Generate("C#_Domain V1.6", Fields(), Info(rec: true));

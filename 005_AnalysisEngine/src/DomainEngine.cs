@@ -210,9 +210,8 @@ namespace AnalysisEngine
                 ReSource += "            base.Clear ();\n\n";
                 foreach (DBInfo dbiter in _DBInfoListP)
                 {
-                    // Clear matches on the raw DataType, so extension fields and any type not
-                    // listed fall to the default case, which calls Clear() on the field instead of
-                    // assigning a value.
+                    // Clear matches on the raw DataType. Extension fields call Clear() on the field;
+                    // any other type not listed, such as decimal or byte[], gets its default value.
                     switch (dbiter.DataType)
                     {
                         case "int": ReSource += "            _" + dbiter.Param + "        = 0;\n"; break;
@@ -227,7 +226,7 @@ namespace AnalysisEngine
                         case "byte": ReSource += "            _" + dbiter.Param + "        = 0;\n"; break;
                         // A string field is reset to null, not to an empty string.
                         case "string": ReSource += "            _" + dbiter.Param + "        = null;\n"; break;
-                        default: ReSource += "            _" + dbiter.Param + "        .Clear();\n"; break;
+                        default: ReSource += "            _" + dbiter.Param + (dbiter.DataType.Contains("Extention") ? "        .Clear();\n" : "        = default(" + dbiter.DataType + ");\n"); break;
                     }
                 }
                 ReSource += "        }\n\n";
