@@ -147,7 +147,7 @@ namespace SyteVik.GjModel
         #region Doc
 
         /// <summary>
-        /// The points are shared by reference with the source; the lines are copied.
+        /// The points are Point2D structs, copied by assignment; the lines are copied too.
         /// </summary>
         public override void AssignFrom(DataPacket sou)
         {
