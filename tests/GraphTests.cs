@@ -97,6 +97,9 @@ public class GraphTests
         At<PolyLine>(doc, 4);
         Poly poly = At<Poly>(doc, 5);
         Assert.Equal(new object[] { 4, 1, true, 5 }, new object[] { poly.VertexCnt, poly.SegCnt, poly.Filled, poly.State });
+        Assert.Equal(new Point2D(2, 2), poly.Vertexs[2].Pos);
+        Assert.Equal(new object[] { 1, 2, new Point2D(1, 1), -90.0, 3 },
+            new object[] { poly.Segs[0].StartId, poly.Segs[0].EndId, poly.Segs[0].Center, poly.Segs[0].SweepAngle, poly.Segs[0].Flag });
         BlockReference reference = At<BlockReference>(doc, 6);
         Assert.Equal(new object[] { "门", new Point2D(10, 20), 30.0, 2.0, 3.0 },
             new object[] { reference.Name, reference.Position, reference.Rotation, reference.XScale, reference.YScale });
@@ -115,10 +118,6 @@ public class GraphTests
         AssertDrawingFields(doc);
         Assert.Equal(new Point2D(1, 0), ((Segment)((Block)doc.Blocks[0])[0]).EndPoint);
         Assert.Equal(Math.PI + 5, At<PolyLine>(doc, 4).Len(), 9);
-        Poly poly = At<Poly>(doc, 5);
-        Assert.Equal(new Point2D(2, 2), poly.Vertexs[2].Pos);
-        Assert.Equal(new object[] { 1, 2, new Point2D(1, 1), -90.0, 3 },
-            new object[] { poly.Segs[0].StartId, poly.Segs[0].EndId, poly.Segs[0].Center, poly.Segs[0].SweepAngle, poly.Segs[0].Flag });
         Assert.Equal(1.0, Assert.IsType<Circle>(At<BlockReference>(doc, 6)[0]).Radius);
         Assert.Equal(new Point2D(4, 4), Assert.IsType<Circle>(At<DynEntity>(doc, 7).InnerEntity).Center);
         Assert.Equal(4, Assert.IsType<Poly>(At<MergePoly>(doc, 8).InnerPolys[0]).VertexCnt);
@@ -135,10 +134,6 @@ public class GraphTests
         var doc = new Document();
         doc.XMLDecode(root);
         AssertDrawingFields(doc);
-        Poly poly = At<Poly>(doc, 5);
-        Assert.Equal(new Point2D(2, 2), poly.Vertexs[2].Pos);
-        Assert.Equal(new object[] { 1, 2, new Point2D(1, 1), -90.0, 3 },
-            new object[] { poly.Segs[0].StartId, poly.Segs[0].EndId, poly.Segs[0].Center, poly.Segs[0].SweepAngle, poly.Segs[0].Flag });
         Saved(doc);
     }
 
